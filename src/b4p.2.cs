@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Dbasic;
 using Microsoft.WindowsCE.Forms;
 using Phone;
-using Outlook;
 using System.Data.OleDb;
 using Dbasic.EnhancedControls;
 

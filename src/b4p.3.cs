@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 using Microsoft.WindowsCE.Forms;
 using Phone;
-using Outlook;
 
 namespace Dbasic
 {

@@ -11,8 +11,6 @@ using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Outlook;
-using Appointment = Outlook.AppointmentItem;
 using Phone;
 
 
@@ -26,11 +24,6 @@ namespace Dbasic
 {
 	public partial class b4p
 	{
-		/// <summary>
-		/// Counters in the panel code are held as strings and parsed back with this culture, so the
-		/// round trip never depends on the device's decimal or digit settings.
-		/// </summary>
-		public static CultureInfo cul = new CultureInfo("en-US", false);
 		
 		/// <summary>
 		/// The delegate shapes for htSubs entries, by argument count. Each registered routine must

@@ -264,7 +264,7 @@ namespace Dbasic
 				
 				tdRunning=Thread.CurrentThread ;
 				// CodeBase is a URI-style path; GetDirectoryName leaves a "file:\" prefix of six
-				// characters that is stripped below.
+				// characters on Windows, or "file:" before a rooted path elsewhere, stripped below.
 				b4pdir=Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 				cPPC="true";
 				if (b4pdir.StartsWith(@"file:\")==true) 
@@ -277,6 +277,7 @@ namespace Dbasic
 						cPPC="false";
 					}
 				}
+				else if (b4pdir.StartsWith("file:")) b4pdir=b4pdir.Remove(0,5);
 				var__main_args=args;
 				// Order matters: controls are created first, then global arrays and defaults, then
 				// the start sub, which must set shownForm or no message loop runs.
