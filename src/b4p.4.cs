@@ -533,6 +533,8 @@ namespace Dbasic
 			string row = "" ;
 			string functionReturnValue = null ;
 			try {
+				// The detail's combo exists once panel 0 is built, which fills it itself.
+				if (((bool[]) (var__main_panel_vytvoreny))[0] == false) return "" ;
 				((Dbasic.EnhancedControls.CEnhancedCombo) (htControls["_" + Dbasic.Other.FixRuntimeControlName("cbxvyber", "main").ToLower(cul)])).Items.Clear() ;
 				row = "0" ;
 				double lastRow = 0D;
@@ -597,6 +599,7 @@ namespace Dbasic
 					((Dbasic.EnhancedControls.CEnhancedListBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)])).selectionEvent = false ;
 					((Dbasic.EnhancedControls.CEnhancedListBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)])).Items.RemoveAt((int) ((itemIndex == "" ? 0 : double.Parse(itemIndex, cul)))) ;
 					((Dbasic.EnhancedControls.CEnhancedListBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)])).selectionEvent = true ;
+					__main_utried_kateg() ;
 					// After the removal, the editor is refilled from the first remaining category
 					// and the change flag is set for a later save.
 					__main_rozlozkateg(((Dbasic.EnhancedControls.CEnhancedListBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)])).Items[0].ToString()) ;

@@ -490,7 +490,7 @@ __main_prepni("1");
  .SelectedIndex = 0;
 ((ListControl) htControls[  "_" + Other.FixRuntimeControlName("cbxmin", "main").ToLower(cul)])
  .SelectedIndex = 0;
-    var__main_stlpec = ".Od";
+    var__main_stlpec = "0";
     var__main_riadok = "0";
     return "";
   }

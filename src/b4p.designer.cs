@@ -120,7 +120,6 @@ namespace Dbasic
                             var_index = global::System.Convert.ToString(var_next, cul);
                         }
                         if (var__main_uprava.ToLower(cul).Equals("true")) {
-                            ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Nazov", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), ((global::Dbasic.IText)(htControls["__main_txbnovynazov"])).Text);
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Adresa", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), ((global::Dbasic.IText)(htControls["__main_txbnovyadresa"])).Text);
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Telefon", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), ((global::Dbasic.IText)(htControls["__main_txbnovytelefon"])).Text);
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Typ", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), Other.SubString(__main_cbxvalue("cbxtypt"), 0, 1));
@@ -133,6 +132,8 @@ namespace Dbasic
                                 double var_next = (var_ja = (var_ja + 1));
                                 var_index = global::System.Convert.ToString(var_next, cul);
                             }
+                            // The name goes last: the rows are sorted by it, so a new name moves the row.
+                            ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Nazov", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), ((global::Dbasic.IText)(htControls["__main_txbnovynazov"])).Text);
                             var__main_uprava = "false";
                         } else {
                             this.dateFormat = "dd.mm.yyyy".ToLower(cul).Replace("m", "M");

@@ -133,6 +133,7 @@ namespace Shops.Tests
 		public void Start(Action<ProgramRun> script, params string[] args)
 		{
 			Exception failure = null;
+			Form = null;
 			var user = new Timer { Interval = 100 };
 			user.Tick += delegate
 			{
@@ -150,10 +151,19 @@ namespace Shops.Tests
 			};
 			var dialogs = new Timer { Interval = 50 };
 			dialogs.Tick += delegate { AnswerDialog(); };
+			// A run that hangs fails, closing what is open.
+			var guard = new Timer { Interval = 60000 };
+			guard.Tick += delegate
+			{
+				guard.Stop();
+				failure = new TimeoutException("the run hung; messages: " + string.Join(" | ", Messages));
+				foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray()) form.Close();
+			};
 			TextWriter console = Console.Out;
 			Console.SetOut(Output);
 			user.Start();
 			dialogs.Start();
+			guard.Start();
 			try
 			{
 				new b4p(args);
@@ -162,6 +172,7 @@ namespace Shops.Tests
 			{
 				user.Dispose();
 				dialogs.Dispose();
+				guard.Dispose();
 				Console.SetOut(console);
 			}
 			if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
@@ -200,7 +211,7 @@ namespace Shops.Tests
 					continue;
 				}
 				DialogResult answer = Answers.Dequeue();
-				dialog.Controls.OfType<Button>().First(b => b.DialogResult == answer).PerformClick();
+				dialog.Controls.OfType<Button>().First(b => b.Text == answer.ToString()).PerformClick();
 			}
 		}
 	}
