@@ -93,9 +93,13 @@ namespace Shops.Tests
 			((Delegate)App.htSubs["__main_" + sub]).DynamicInvoke(args);
 		}
 
-		public void Click(string button)
+		/// <summary>
+		/// Clicks a button, or a check box, which changes its Checked first.
+		/// </summary>
+		public void Click(string control)
 		{
-			((Button)this[button]).PerformClick();
+			if (this[control] is Button) ((Button)this[control]).PerformClick();
+			else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this[control], new object[] { EventArgs.Empty });
 		}
 
 		public void Menu(string item)

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -153,7 +154,8 @@ namespace Dbasic.EnhancedControls
 	}
 
 	/// <summary>
-	/// A drop-down list; setting Text selects the item of that text.
+	/// A drop-down list; setting Text selects the item of that text and raises selectionchanged,
+	/// also when that item was selected already.
 	/// </summary>
 	public class CEnhancedCombo : ComboBox, IEnhancedControl, IText
 	{
@@ -169,7 +171,12 @@ namespace Dbasic.EnhancedControls
 		public override string Text
 		{
 			get { return base.Text; }
-			set { SelectedIndex = Items.IndexOf(value); }
+			set
+			{
+				int index = Items.IndexOf(value);
+				if (index == SelectedIndex) OnSelectedIndexChanged(EventArgs.Empty);
+				else SelectedIndex = index;
+			}
 		}
 
 		public string propName { get { return name; } }
