@@ -71,22 +71,22 @@ namespace Shops.Tests
 				run.Start(r =>
 				{
 					r.Click("btnobch1");
-					Assert.True(((Control)r["panel0"]).Visible);
-					Assert.False(((Control)r["panel5"]).Visible);
-					Assert.Equal(new[] { "Mo", "00:00", "23:59", "--", "--" }, new[] { "txbotvd0", "txbotv00", "txbotv01", "txbotv02", "txbotv03" }.Select(t => ((Control)r[t]).Text));
-					Assert.Equal("Námestie SNP 5, Bratislava", ((Control)r["txbadresa"]).Text);
-					Assert.Equal("+421911000002", ((Control)r["txbtelefon"]).Text);
-					Assert.Equal("P - Pharmacy", ((Control)r["txbtypt"]).Text);
-					Assert.Equal("Last change: 01.03.2026", ((Control)r["lblupdate"]).Text);
+					Assert.True(r.Visible("panel0"));
+					Assert.False(r.Visible("panel5"));
+					Assert.Equal(new[] { "Mo", "00:00", "23:59", "--", "--" }, new[] { "txbotvd0", "txbotv00", "txbotv01", "txbotv02", "txbotv03" }.Select(t => r.Text(t)));
+					Assert.Equal("Námestie SNP 5, Bratislava", r.Text("txbadresa"));
+					Assert.Equal("+421911000002", r.Text("txbtelefon"));
+					Assert.Equal("P - Pharmacy", r.Text("txbtypt"));
+					Assert.Equal("Last change: 01.03.2026", r.Text("lblupdate"));
 
 					((ComboBox)r["cbxvyber"]).SelectedItem = "Corner Shop";
-					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00" }, Enumerable.Range(0, 4).Select(i => ((Control)r["txbotv0" + i]).Text));
-					Assert.Equal(new[] { "Su", "--", "--" }, new[] { "txbotvd6", "txbotv60", "txbotv61" }.Select(t => ((Control)r[t]).Text));
-					Assert.Equal("F - Food", ((Control)r["txbtypt"]).Text);
+					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00" }, Enumerable.Range(0, 4).Select(i => r.Text("txbotv0" + i)));
+					Assert.Equal(new[] { "Su", "--", "--" }, new[] { "txbotvd6", "txbotv60", "txbotv61" }.Select(t => r.Text(t)));
+					Assert.Equal("F - Food", r.Text("txbtypt"));
 
 					r.Click("btnspat");
-					Assert.True(((Control)r["panel5"]).Visible);
-					Assert.False(((Control)r["panel0"]).Visible);
+					Assert.True(r.Visible("panel5"));
+					Assert.False(r.Visible("panel0"));
 				});
 			}
 		}

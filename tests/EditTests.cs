@@ -34,7 +34,7 @@ namespace Shops.Tests
 				run.Start(r =>
 				{
 					r.Menu("mnew");
-					Assert.True(((Control)r["panel1"]).Visible);
+					Assert.True(r.Visible("panel1"));
 					((Control)r["txbnovynazov"]).Text = "Tea Room";
 					((Control)r["txbnovyadresa"]).Text = "Pekná 2;\r\nTrnava";
 					((Control)r["txbnovytelefon"]).Text = "+421911000099";
@@ -52,7 +52,7 @@ namespace Shops.Tests
 					Insert(r, "43", "18", "00");
 					Insert(r, "50", "14", "--");
 					Insert(r, "51", "20", "59");
-					Assert.Equal("14:00", ((Control)r["txbnew50"]).Text);
+					Assert.Equal("14:00", r.Text("txbnew50"));
 					// Minutes with no code of their own are kept as the full hour.
 					((Control)r["txbnew30"]).Text = "10:20";
 					((Control)r["txbnew31"]).Text = "11:50";
@@ -60,21 +60,28 @@ namespace Shops.Tests
 
 					Assert.Equal(new[] { "Save the shop?" }, r.Messages);
 					Assert.Contains("Tea Room;F;I0R0;I0M0N0R0;Z0Z0;K0L0;J0S0;O0U4;Z0Z0;+421911000099;\"Pekná 2;\r\nTrnava\";" + today, File.ReadAllText(ProgramRun.PathOf("shops.csv")));
-					Assert.True(((Control)r["panel5"]).Visible);
+					Assert.True(r.Visible("panel5"));
 					r.Click("btnposl");
 					Assert.Equal("Tea Room", r.ShopButtons()[7]);
 					r.Click("btnobch7");
 					Assert.Equal(12, ((ComboBox)r["cbxvyber"]).Items.Count);
-					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00", "10:00", "11:00", "--", "--" }, new[] { "10", "11", "12", "13", "30", "31", "32", "33" }.Select(b => ((Control)r["txbotv" + b]).Text));
-					Assert.Equal("Pekná 2;\r\nTrnava", ((Control)r["txbadresa"]).Text);
+					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00", "10:00", "11:00", "--", "--" }, new[] { "10", "11", "12", "13", "30", "31", "32", "33" }.Select(b => r.Text("txbotv" + b)));
+					Assert.Equal("Pekná 2;\r\nTrnava", r.Text("txbadresa"));
 
 					string[] before = Saved();
 					r.Menu("mnew");
-					Assert.Equal("", ((Control)r["txbnovynazov"]).Text);
+					Assert.Equal("", r.Text("txbnovynazov"));
 					r.Click("btnnewuloz");
 					Assert.Single(r.Messages);
 					Assert.Equal(before, Saved());
-					Assert.True(((Control)r["panel5"]).Visible);
+					Assert.True(r.Visible("panel5"));
+				});
+				// The quoted address is read back whole at the next start.
+				run.Start(r =>
+				{
+					r.Click("btnposl");
+					r.Click("btnobch7");
+					Assert.Equal("Pekná 2;\r\nTrnava", r.Text("txbadresa"));
 				});
 			}
 		}
@@ -89,11 +96,11 @@ namespace Shops.Tests
 				{
 					r.Click("btnobch2");
 					r.Click("btnuprav");
-					Assert.True(((Control)r["panel1"]).Visible);
-					Assert.Equal("Corner Shop", ((Control)r["txbnovynazov"]).Text);
-					Assert.Equal("Krátka 3, Trnava", ((Control)r["txbnovyadresa"]).Text);
+					Assert.True(r.Visible("panel1"));
+					Assert.Equal("Corner Shop", r.Text("txbnovynazov"));
+					Assert.Equal("Krátka 3, Trnava", r.Text("txbnovyadresa"));
 					Assert.Equal("F - Food", ((ComboBox)r["cbxtypt"]).Text);
-					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00" }, Enumerable.Range(0, 4).Select(i => ((Control)r["txbnew0" + i]).Text));
+					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00" }, Enumerable.Range(0, 4).Select(i => r.Text("txbnew0" + i)));
 					((Control)r["txbnovynazov"]).Text = "Anchor Shop";
 					((Control)r["txbnovytelefon"]).Text = "+421911000033";
 					Insert(r, "61", "15", "00");
@@ -118,7 +125,7 @@ namespace Shops.Tests
 					r.Answers.Enqueue(DialogResult.No);
 					r.Click("btnvymaz");
 					Assert.Equal(before, Saved());
-					Assert.True(((Control)r["panel0"]).Visible);
+					Assert.True(r.Visible("panel0"));
 					r.Menu("mdelete");
 					Assert.Equal(new[] { "Delete the shop?", "Delete the shop?" }, r.Messages);
 					Assert.Equal(before.Where(l => !l.StartsWith("Old Mill")), Saved());
@@ -146,11 +153,11 @@ namespace Shops.Tests
 				run.Start(r =>
 				{
 					r.Menu("mkateg");
-					Assert.Equal("B", ((Control)r["txbkatsk"]).Text);
+					Assert.Equal("B", r.Text("txbkatsk"));
 					var list = (ListBox)r["lbxkateg"];
 					list.SelectedIndex = 3;
-					Assert.Equal("F", ((Control)r["txbkatsk"]).Text);
-					Assert.Equal("Food", ((Control)r["txbkatpop"]).Text);
+					Assert.Equal("F", r.Text("txbkatsk"));
+					Assert.Equal("Food", r.Text("txbkatpop"));
 					((Control)r["txbkatpop"]).Text = "Groceries";
 					r.Click("btnpridaj");
 					((Control)r["txbkatsk"]).Text = "t";
@@ -160,7 +167,7 @@ namespace Shops.Tests
 					r.Click("btnzmaz");
 					Assert.Equal(new[] { "B - Bakery", "E - Electronics", "F - Groceries", "P - Pharmacy", "T - Toys" }, list.Items.Cast<string>());
 					r.Click("btnuloz");
-					Assert.True(((Control)r["panel5"]).Visible);
+					Assert.True(r.Visible("panel5"));
 					Assert.Equal(new[] { "B - Bakery", "E - Electronics", "F - Groceries", "P - Pharmacy", "T - Toys", "All" }, ((ComboBox)r["cbxtovar"]).Items.Cast<string>());
 				});
 				Assert.Equal(new[] { "B;Bakery", "E;Electronics", "F;Groceries", "P;Pharmacy", "T;Toys" }, File.ReadAllLines(ProgramRun.PathOf("lang/EN_gods.lng")));

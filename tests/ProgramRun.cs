@@ -79,6 +79,16 @@ namespace Shops.Tests
 			get { return App.htControls["__main_" + name]; }
 		}
 
+		public string Text(string control)
+		{
+			return ((Control)this[control]).Text;
+		}
+
+		public bool Visible(string control)
+		{
+			return ((Control)this[control]).Visible;
+		}
+
 		public CEnhancedTable Table(string name)
 		{
 			return (CEnhancedTable)this[name];

@@ -10,7 +10,7 @@ namespace Shops.Tests
 		private static string[] Found(ProgramRun r)
 		{
 			r.Click("btnhladaj");
-			Assert.True(((Control)r["panel5"]).Visible);
+			Assert.True(r.Visible("panel5"));
 			return r.Table("tblhlavna").dataTable.Rows.Cast<System.Data.DataRow>().Select(row => (string)row["Meno"]).ToArray();
 		}
 
@@ -27,7 +27,7 @@ namespace Shops.Tests
 				run.Start(r =>
 				{
 					r.Menu("msearch");
-					Assert.True(((Control)r["panel2"]).Visible);
+					Assert.True(r.Visible("panel2"));
 					Assert.True(On(r, "btnteraz"));
 					string[] openNow = Found(r);
 					Assert.Contains("City Pharmacy", openNow);
@@ -72,7 +72,7 @@ namespace Shops.Tests
 
 					r.Menu("msearch");
 					r.Click("btnzrus");
-					Assert.True(((Control)r["panel5"]).Visible);
+					Assert.True(r.Visible("panel5"));
 					Assert.Equal(11, r.Table("tblhlavna").dataTable.Rows.Count);
 				});
 			}

@@ -11,7 +11,7 @@ namespace Shops.Tests
 	{
 		private static string Text(ProgramRun r, string control)
 		{
-			return ((Control)r[control]).Text;
+			return r.Text(control);
 		}
 
 		[Fact]
@@ -36,17 +36,17 @@ namespace Shops.Tests
 					languages.SelectedIndex = 1;
 					r.Click("btnnastav");
 
-					Assert.True(((Control)r["panel5"]).Visible);
+					Assert.True(r.Visible("panel5"));
 					Assert.Equal(new[] { "Hľadaj", "Upraviť", "O programe", "Koniec" }, r.Form.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
 					Assert.Equal("Nastavenie", r.Form.Menu.MenuItems[1].MenuItems[6].Text);
 					Assert.Equal(new[] { "Názov", "Otvorené teraz", "Kategórie", "Jazyk:", "Ľavák", "Import", "Kategória:" },
-						new[] { "lblnazov", "btnteraz", "lblkateg", "lbljazyk", "chxlava", "btnimport", "lbltovar" }.Select(c => Text(r, c)));
+						new[] { "lblnazov", "btnteraz", "lblkateg", "lbljazyk", "chxlava", "btnimport", "lbltovar" }.Select(c => r.Text(c)));
 					Assert.Equal("PO", ((ComboBox)r["cbxden"]).Items[0]);
 					Assert.Equal(new[] { "B - Pekáreň", "C - Oblečenie", "E - Elektronika", "F - Potraviny", "P - Lekáreň", "Všetky" }, ((ComboBox)r["cbxtovar"]).Items.Cast<string>());
 					Assert.Equal("F - Potraviny", ((ListBox)r["lbxkateg"]).Items[3]);
 					Assert.Equal("B - Pekáreň", ((ComboBox)r["cbxtypt"]).Items[0]);
 					r.Click("btnobch0");
-					Assert.Equal("PO", Text(r, "txbotvd0"));
+					Assert.Equal("PO", r.Text("txbotvd0"));
 				});
 				Assert.Equal("[Language]\nSK\n[Control]\ntrue\n[GSM]\ntrue\n", File.ReadAllText(ProgramRun.PathOf("WMMShops.ini")).Replace("\r", ""));
 

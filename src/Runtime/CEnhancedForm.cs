@@ -47,17 +47,11 @@ namespace Dbasic.EnhancedControls
 			Close();
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	public class CEnhancedMenu : MenuItem, IEnhancedControl
@@ -86,16 +80,10 @@ namespace Dbasic.EnhancedControls
 			form.Menu.MenuItems.Add(this);
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 }

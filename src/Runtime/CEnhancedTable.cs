@@ -26,7 +26,7 @@ namespace Dbasic.EnhancedControls
 
 		public void AddCol(Type type, string columnName, int width, bool readOnly)
 		{
-			dataTable.Columns.Add(columnName, type).ReadOnly = readOnly;
+			dataTable.Columns.Add(columnName, type);
 			TableStyles[0].GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = columnName, HeaderText = columnName, Width = width, ReadOnly = readOnly });
 		}
 
@@ -35,6 +35,9 @@ namespace Dbasic.EnhancedControls
 			dataTable.Rows.Add(values);
 		}
 
+		/// <summary>
+		/// The program names the column (byName is always true).
+		/// </summary>
 		public string GetCell(string column, int row, bool byName)
 		{
 			return dataTable.DefaultView[row][column].ToString();
@@ -96,16 +99,10 @@ namespace Dbasic.EnhancedControls
 			return "\"" + value.Replace("\"", "\"\"") + "\"";
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 }

@@ -14,17 +14,11 @@ namespace Dbasic.EnhancedControls
 			this.b4p = b4p;
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	public class CEnhancedLabel : Label, IEnhancedControl, IText
@@ -37,12 +31,9 @@ namespace Dbasic.EnhancedControls
 			this.b4p = b4p;
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	public class CEnhancedButton : Button, IEnhancedControl, IText
@@ -55,17 +46,11 @@ namespace Dbasic.EnhancedControls
 			this.b4p = b4p;
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	public class CEnhancedCheckBox : CheckBox, IEnhancedControl, IChecked, IText
@@ -78,17 +63,11 @@ namespace Dbasic.EnhancedControls
 			this.b4p = b4p;
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	public class CEnhancedListBox : ListBox, IEnhancedControl
@@ -106,17 +85,11 @@ namespace Dbasic.EnhancedControls
 			this.b4p = b4p;
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	public class CEnhancedTextBox : TextBox, IEnhancedControl, IText, IEnabled
@@ -140,17 +113,11 @@ namespace Dbasic.EnhancedControls
 			set { Multiline = value; }
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	/// <summary>
@@ -179,17 +146,11 @@ namespace Dbasic.EnhancedControls
 			}
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	/// <summary>
@@ -230,17 +191,11 @@ namespace Dbasic.EnhancedControls
 			TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 
 	/// <summary>
@@ -267,16 +222,10 @@ namespace Dbasic.EnhancedControls
 			set { SizeMode = value.ToLower(b4p.cul) == "cstretchimage" ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Normal; }
 		}
 
-		public string propName { get { return name; } }
+		public string propName => name;
 
-		public void AddEvents()
-		{
-			b4p.CEnhancedObject.AddEvents(this, name);
-		}
+		public void AddEvents() => b4p.CEnhancedObject.AddEvents(this, name);
 
-		public void AddRunTimeEvent(string eventName, string subName)
-		{
-			b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
-		}
+		public void AddRunTimeEvent(string eventName, string subName) => b4p.CEnhancedObject.AddRunTimeEvent(this, name, eventName, subName);
 	}
 }
