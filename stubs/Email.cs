@@ -24,7 +24,6 @@ namespace Email
 
 		public object Value
 		{
-			get { return fields; }
 			set { fields = (IDictionary)value; }
 		}
 

@@ -14,7 +14,6 @@ namespace FormLib
 
 		public bool MinimizeBox
 		{
-			get { return form.MinimizeBox; }
 			set { form.MinimizeBox = value; }
 		}
 	}
