@@ -77,7 +77,7 @@ namespace Shops.Tests
 					Assert.Equal("Námestie SNP 5, Bratislava", r.Text("txbadresa"));
 					Assert.Equal("+421911000002", r.Text("txbtelefon"));
 					Assert.Equal("P - Pharmacy", r.Text("txbtypt"));
-					Assert.Equal("Last change: 01.03.2026", r.Text("lblupdate"));
+					Assert.Equal("Changed: 01.03.2026", r.Text("lblupdate"));
 
 					((ComboBox)r["cbxvyber"]).SelectedItem = "Corner Shop";
 					Assert.Equal(new[] { "08:00", "12:00", "13:00", "17:00" }, Enumerable.Range(0, 4).Select(i => r.Text("txbotv0" + i)));
