@@ -106,7 +106,10 @@ private string __main_over_spravnost(string var__main_subor1)
  System.IO.File.Copy(Path.Combine(b4pdir,newFile),Path.Combine(b4pdir,var__main_subor1),true);
  System.IO.File.Delete(Path.Combine(b4pdir,newFile));}
  return "";}
-catch(Exception ex){ShowError(ex,"__main_over_spravnost");return "";}finally{}}
+catch(Exception ex){
+ if (htStreams.Contains("_main_c2")){((IStream)htStreams["_main_c2"]).Close();htStreams.Remove("_main_c2");GC.Collect();}//endif
+ if (htStreams.Contains("_main_c1")){((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");GC.Collect();}//endif
+ ShowError(ex,"__main_over_spravnost");return "";}finally{}}
 private string __main_btntyp_click()
 { string stav="";try
  { if (LCompareEqual((stav=((string[,])var__main_kriteria)[3,1])==null?"":stav,"0"))

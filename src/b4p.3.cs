@@ -74,7 +74,8 @@ namespace Dbasic
 				while(!flag__switch1) {
 					// Only these sums are handled. 0, 3, 7, 11 and 15 reach the final else and
 					// leave tblhlavna empty. Sums 5 and 6 run the same time test, with
-					// var__main_den already replaced by the chosen day.
+					// var__main_den already replaced by the chosen day. Sum 12 has no time criterion,
+					// so it runs the weekday test of 4 with the category test added.
 					if (__val__switch1 == "1" || __val__switch1 == "2" || __val__switch1 == "5" || __val__switch1 == "6")
 					{
 						var__main_poradie = "0";
@@ -98,14 +99,15 @@ namespace Dbasic
 						}
 						flag__switch1 = true;
 					}
-					else if (__val__switch1 == "4")
+					else if (__val__switch1 == "4" || __val__switch1 == "12")
 					{
 						var__main_poradie = "0";
 						double __endvar6 = ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).dataTable.DefaultView.Count - 1;
 						double __stepvar6 = 1;
 						for ( ; ((__stepvar6 > 0 && double.Parse(var__main_poradie, cul) <= __endvar6) || (__stepvar6 < 0 && double.Parse(var__main_poradie, cul) >= __endvar6)); var__main_poradie = (double.Parse(var__main_poradie, cul) + __stepvar6).ToString(cul))
 						{
-	                        if (((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell(((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int) (2 + ((var__main_den == "") ? 0 : double.Parse(var__main_den, cul)))].MappingName, (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)) != "Z0Z0")
+	                        if (((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell(((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int) (2 + ((var__main_den == "") ? 0 : double.Parse(var__main_den, cul)))].MappingName, (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)) != "Z0Z0"
+	                            && (__val__switch1 == "4" || RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_k05z) || LCompareEqual( ((string) var__main_k05z), "NA")))
 							{
 								((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).AddRow(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Nazov", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), ("true"));
 							}
@@ -126,7 +128,7 @@ namespace Dbasic
 						}
 						flag__switch1 = true;
 					}
-					else if (__val__switch1 == "9" || __val__switch1 == "10" || __val__switch1 == "12" || __val__switch1 == "13" || __val__switch1 == "14")
+					else if (__val__switch1 == "9" || __val__switch1 == "10" || __val__switch1 == "13" || __val__switch1 == "14")
 					{
 						var__main_poradie = "0";
 						double __endvar8 = ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).dataTable.DefaultView.Count - 1;
@@ -257,7 +259,8 @@ namespace Dbasic
 				var__main_pomocny = ((string) ((tmpStr1 == null) ? "@eof@" : var__main_pomocny));
 				// The first line is used only if its ';' sits at index 1, so a header line or a
 				// line with a longer code is skipped. Later lines are not checked. A line shorter
-				// than two characters makes SubString throw and ends loading through the catch.
+				// than two characters makes SubString throw and ends loading through the catch,
+				// which closes the file.
 				if (var__main_pomocny.IndexOf(((string) ";"), 0).ToString(cul) == "1")
 				{
 					var__main_pomocny = ((string) (((string) var__main_pomocny[0].ToString(cul)) + " - " + ((string) this.Other.SubString(((string) var__main_pomocny), 2, (int) (var__main_pomocny.Length - 2)))));
@@ -283,6 +286,11 @@ namespace Dbasic
 			}
 			catch (Exception e)
 			{
+				if (this.htStreams.Contains("_main_c1"))
+				{
+					((IStream) this.htStreams["_main_c1"]).Close();
+					this.htStreams.Remove("_main_c1"); System.GC.Collect();
+				}
 				ShowError(e, "__main_nacitaj_kateg");
 				return "";
 			}
@@ -299,8 +307,9 @@ namespace Dbasic
 			try
 			{
 				var__main_pocobjekt = ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).dataTable.DefaultView.Count.ToString(cul);
-				// At most eight buttons exist, so the count is capped at eight. Any rows beyond
-				// that are reached only through a larger var__main_index.
+				var__main_pocobjekt = (((var__main_pocobjekt == "") ? 0 : double.Parse(var__main_pocobjekt, cul)) - ((var__main_index == "") ? 0 : double.Parse(var__main_index, cul))).ToString(cul);
+				// At most eight buttons exist, so the rows from var__main_index on are capped at
+				// eight. Any rows beyond that are reached only through a larger var__main_index.
 				if (((var__main_pocobjekt == "") ? 0 : double.Parse(var__main_pocobjekt, cul)) > 8)
 				{
 					var__main_pocobjekt = "8";
@@ -506,12 +515,12 @@ namespace Dbasic
 						((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtovar" , "main").ToLower(cul)]).Items.Add(((object) var__main_pomocny));
 					}
 				}
-				// SelectedIndex 0 throws if the category list is empty, and the catch reports it.
-				if (((bool[]) var__main_panel_vytvoreny)[1].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+				// SelectedIndex 0 is set only when there are categories; an empty combo has no item 0.
+				if (((bool[]) var__main_panel_vytvoreny)[1].ToString(cul).ToLower(cul) == ("true").ToLower(cul) && ((System.Collections.ArrayList) htControls["__main_arltried"]).Count > 0)
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtypt" , "main").ToLower(cul)]).SelectedIndex = 0;
 				}
-				if (((bool[]) var__main_panel_vytvoreny)[2].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+				if (((bool[]) var__main_panel_vytvoreny)[2].ToString(cul).ToLower(cul) == ("true").ToLower(cul) && ((System.Collections.ArrayList) htControls["__main_arltried"]).Count > 0)
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtyp" , "main").ToLower(cul)]).SelectedIndex = 0;
 				}

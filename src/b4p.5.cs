@@ -307,9 +307,10 @@ result = "";
 }
 private string __main_mkateg_click() {
 try {this.var__main_zmena_kat = "false";
-// Uses the first entry of the category list box, which therefore must not be empty before this
-// click.
+// Uses the first entry of the category list box; an empty list leaves the editor as it is.
+if (((Dbasic.EnhancedControls.CEnhancedListBox)this.htControls["_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items.Count > 0) {
 this.__main_rozlozkateg(((object)((Dbasic.EnhancedControls.CEnhancedListBox)this.htControls["_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[0]).ToString());
+}
 this.__main_prepni("3");
 return "";
 } catch(System.Exception ex) {ShowError(ex,"__main_mkateg_click");

@@ -103,13 +103,18 @@ __main_zmenstav("3", "1");
     }
     /// <summary>
     /// Lets the user pick an address-book contact as the SMS recipient. The number list is cleared
-    /// first so that numbers from an earlier pick never remain.
+    /// first so that numbers from an earlier pick never remain, and it and sending are off until a
+    /// pick adds a number.
     /// </summary>
     string __main_btnsmskontakty_click () {
   string a = "";
   try {
 ((CEnhancedCombo) htControls[  "_" + Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)])
  .Items.Clear();
+((Control) htControls[  "_" + Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)])
+ .Enabled = false;
+((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnsmssend", "main").ToLower(cul)])
+ .Enabled = false;
 // The contact is registered under a fixed name; the old entry is removed first so the Add does not
 // fail on a second pick.
 htControls.Remove("__main_selectedcontact");

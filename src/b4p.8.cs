@@ -122,7 +122,9 @@ while (typeCounter <= typeEnd) {
 double _inlforend2=(typeCounter=typeCounter+1D);
 index=_inlforend2.ToString(cul);
 }
+if (((CEnhancedCombo)htControls["_"+Dbasic.Other.FixRuntimeControlName("cbxtyp","main").ToLower(cul)]).Items.Count > 0) {
 ((CEnhancedCombo)htControls["_"+Dbasic.Other.FixRuntimeControlName("cbxtyp","main").ToLower(cul)]).SelectedIndex = 0;
+}
 AddRuntimeEvent("_"+Dbasic.Other.FixRuntimeControlName("cbxtyp","main"),"gotfocus","_"+Dbasic.Other.FixRuntimeControlName("cbxtyp_GotFocus","main"));
 // The search and cancel buttons use fixed images 7 and 8 from the same image list.
 __main_saddimagebutton("panel2", "btnhladaj", "158", "227", "32", "32", "", "false", "cstretchimage");

@@ -73,7 +73,9 @@ namespace Dbasic
 					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Add(((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items[(int)(__main_txbnazovnovy == "" ? 0 : Double.Parse(__main_txbnazovnovy, cul))].ToString());
 					__main_txbnazovnovy = ((__main_i + 1)).ToString(cul);
 				}
-				((ListControl)(CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).SelectedIndex = 0;
+				if (((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Count > 0) {
+					((ListControl)(CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).SelectedIndex = 0;
+				}
 				// Seven rows, 0..6, one per weekday. __main_lblkomu carries the row number as a
 				// string, the same way the inner counter does.
 				__main_lblkomu = "0";

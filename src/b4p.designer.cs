@@ -51,6 +51,7 @@ namespace Dbasic
                     if (!(CEnhancedObject.htShemotAzamim.Contains(((object)(__main_smssprava))))) {
                         CEnhancedObject.htShemotAzamim.Add(((object)(__main_smssprava)), "__main_smssprava");
                     }
+                    this.__main_smssprava.Send();
                     global::System.IDisposable disposableMessage = ((object)(__main_smssprava)) as global::System.IDisposable;
                     if ((disposableMessage != null)) {
                         disposableMessage.Dispose();

@@ -442,10 +442,12 @@ namespace Dbasic {
 				__main_saddlabel("panel3", "lblkateg", "10", "75", "155", "20", ((string[])var__main_txt_popis)[29] ?? "");
 				__main_saddlistbox("panel3", "lbxkateg", "9", "95", "222", "180");
 				((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Font = new Font(((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Font.Name, 9, ((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Font.Style);
-				// The category list must be filled before Items[0] is read below. An empty list
-				// throws, and the error goes to ShowError.
+				// The category list must be filled before Items[0] is read below; an empty list
+				// leaves the editor empty.
 				__main_napln_kateg();
-				__main_rozlozkateg(((object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[0]).ToString());
+				if (((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items.Count > 0) {
+					__main_rozlozkateg(((object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[0]).ToString());
+				}
 				((bool[])var__main_panel_vytvoreny)[3] = Boolean.Parse("true");
 				return "";
 			} catch (Exception ex) {

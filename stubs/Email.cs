@@ -1,6 +1,6 @@
-// Stand-in for the phone's messaging and contacts library (Email): this machine sends no SMS, so a
-// message writes "SMS to <number>: <text>" to standard output when it is made; a contact reads the
-// fields that the contact chooser stand-in hands over.
+// Stand-in for the phone's messaging and contacts library (Email): this machine sends no SMS, so
+// sending a message writes "SMS to <number>: <text>" to standard output; a contact reads the fields
+// that the contact chooser stand-in hands over.
 using System;
 using System.Collections;
 
@@ -8,7 +8,16 @@ namespace Email
 {
 	public class SMSMessage : IDisposable
 	{
+		private readonly string number;
+		private readonly string text;
+
 		public SMSMessage(string number, string text)
+		{
+			this.number = number;
+			this.text = text;
+		}
+
+		public void Send()
 		{
 			Console.WriteLine("SMS to " + number + ": " + text);
 		}

@@ -180,6 +180,18 @@ namespace Shops.Tests
 					Assert.Single(r.Messages);
 					Assert.Equal(new[] { "F - Food" }, ((ListBox)r["lbxkateg"]).Items.Cast<string>());
 				});
+
+				// With no categories every form is still built, so one can be added.
+				File.WriteAllText(ProgramRun.PathOf("lang/EN_gods.lng"), "");
+				run.Start(r =>
+				{
+					r.Menu("msearch");
+					r.Menu("mnew");
+					r.Menu("msetup");
+					r.Click("btnnastav");
+					r.Menu("mkateg");
+					Assert.True(r.Visible("panel3"));
+				});
 			}
 		}
 	}

@@ -94,6 +94,12 @@ namespace Shops.Tests
 					Assert.Equal("Novak Peter", r.Text("lblsmskontakt"));
 					Assert.Equal(new[] { "+421905123456", "+421255667788", "+421233445566" }, ((ComboBox)r["cbxsmscisla"]).Items.Cast<string>());
 					Assert.True(((Control)r["btnsmssend"]).Enabled);
+					// A contact with no number then turns the numbers and send off again.
+					r.OnDialog = Choose("Kral Martin");
+					r.Click("btnsmskontakty");
+					Assert.False(((Control)r["btnsmssend"]).Enabled || ((Control)r["cbxsmscisla"]).Enabled);
+					r.OnDialog = Choose("Novak Peter");
+					r.Click("btnsmskontakty");
 					((ComboBox)r["cbxsmscisla"]).SelectedIndex = 1;
 					r.Answers.Enqueue(DialogResult.No);
 					r.Click("btnsmssend");

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dbasic.EnhancedControls;
@@ -24,6 +25,8 @@ namespace Shops.Tests
 		{
 			using (var run = new ProgramRun())
 			{
+				// Shoe Box opens on Saturday afternoon, after Fashion House closes.
+				File.WriteAllText(ProgramRun.PathOf("shops.csv"), File.ReadAllText(ProgramRun.PathOf("shops.csv")).Replace("J0R2;J0M0;", "J0R2;O0R0;"));
 				run.Start(r =>
 				{
 					r.Menu("msearch");
@@ -54,6 +57,14 @@ namespace Shops.Tests
 					Assert.Equal(new[] { "Bakery Rozok", "City Pharmacy", "Corner Shop", "Electro World", "Fashion House", "Fresh Market", "Pharmacy Nova", "Shoe Box", "Supermarket Max" }, Found(r));
 
 					r.Menu("msearch");
+					((ComboBox)r["cbxden"]).SelectedIndex = 5;
+					r.Click("btntyp");
+					((ComboBox)r["cbxtyp"]).SelectedItem = "C - Clothes";
+					// No time is chosen, so both are found, whatever the time now.
+					Assert.Equal(new[] { "Fashion House", "Shoe Box" }, Found(r));
+
+					r.Menu("msearch");
+					r.Click("btntyp");
 					r.Click("btnkedy");
 					((ComboBox)r["cbxden"]).SelectedIndex = 0;
 					// Monday at 12:30: Corner Shop is at lunch, Old Mill closed.

@@ -28,6 +28,14 @@ namespace Shops.Tests
 					Assert.Equal(SystemColors.Control.ToArgb(), ((Control)r["panel5"]).BackColor.ToArgb());
 				});
 				Assert.Equal("[Language]\nEN\n[Control]\nfalse\n[GSM]\nfalse\n", File.ReadAllText(ProgramRun.PathOf("WMMShops.ini")).Replace("\r", ""));
+
+				// A blank line ends the category loading with its error, and the files read after it still open.
+				File.WriteAllText(ProgramRun.PathOf("lang/EN_gods.lng"), "B;Bakery\n\nC;Clothes\n");
+				run.Start(r =>
+				{
+					Assert.StartsWith("An error occurred on sub __main_nacitaj_kateg", Assert.Single(r.Messages));
+					r.Messages.Clear();
+				});
 			}
 		}
 
