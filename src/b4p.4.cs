@@ -606,6 +606,7 @@ namespace Dbasic
 					var__main_zmena_kat = "true" ;
 				}
 				else {
+					message = ((string[]) (var__main_txt_popis))[58] != null ? ((string[]) (var__main_txt_popis))[58] : "" ;
 					System.Windows.Forms.MessageBox.Show(message, "WMM Shops", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) ;
 				}
 				functionReturnValue = "" ;
