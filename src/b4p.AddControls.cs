@@ -62,8 +62,8 @@ namespace Dbasic {
 		private string __main_chxkedy_click() {
 			// Unchecking chxteraz here keeps the two check boxes from both being checked at once.
 			try {
-				if (((IChecked)htControls[(Object)"__main_chxteraz"]).Checked.ToString(cul).ToLower(cul)=="true") {
-					((IChecked)htControls[(Object)"__main_chxteraz"]).Checked = Boolean.Parse("false".ToLower(cul));
+				if (((IChecked)htControls[(Object)"__main_chxteraz"]).Checked) {
+					((IChecked)htControls[(Object)"__main_chxteraz"]).Checked = false;
 				}
 				return "";
 			} catch (Exception ex) {
@@ -309,7 +309,7 @@ namespace Dbasic {
 			// exists even where the contact dialog is never created.
 			try {
 				htControls.Remove((Object)"__main_dialogobject");
-				__main_dialogobject = new Door.Object(Boolean.Parse("false".ToLower(cul)));
+				__main_dialogobject = new Door.Object(false);
 				htControls.Add((Object)"__main_dialogobject", (Object)__main_dialogobject);
 				if (!CEnhancedObject.htShemotAzamim.Contains((Object)__main_dialogobject)) {CEnhancedObject.htShemotAzamim.Add((Object)__main_dialogobject, (Object)"__main_dialogobject");};
 				if (cPPC=="false") {
@@ -417,7 +417,7 @@ namespace Dbasic {
 				// The file is written only when pridany is "true". Otherwise a call does nothing.
 				if (var__main_pridany.ToLower(cul)=="true") {
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).dataTable.DefaultView.Sort = "Nazov ASC";
-					((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).SaveCSV("shops.csv", ";"[0], Boolean.Parse("false".ToLower(cul)));
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).SaveCSV("shops.csv", ";"[0], false);
 				}
 				return "";
 			} catch (Exception ex) {
@@ -448,7 +448,7 @@ namespace Dbasic {
 				if (((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items.Count > 0) {
 					__main_rozlozkateg(((object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[0]).ToString());
 				}
-				((bool[])var__main_panel_vytvoreny)[3] = Boolean.Parse("true");
+				((bool[])var__main_panel_vytvoreny)[3] = true;
 				return "";
 			} catch (Exception ex) {
 				ShowError(ex, "__main_panel3_create");

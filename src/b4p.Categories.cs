@@ -190,7 +190,7 @@ __main_saddimagebutton(("panel4"), ("btnnastav"), ("183"), ("200"), ("48"), ("48
 ((IImage)htControls["__main_btnnastav"]).MyBitmap = Other.GetBitmapFromString(((ArrayList)htControls["__main_iglzoznam"])[7]);
 __main_napln_jazyky();
 ((ListControl)((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxjazyk", "main").ToLower(cul)])).SelectedIndex = (int)double.Parse((__main_dajindexj(var__main_jazyk_programu)), cul);
-((bool[])var__main_panel_vytvoreny)[4] = bool.Parse(("true"));
+((bool[])var__main_panel_vytvoreny)[4] = true;
 __main_saddbutton(("panel4"), ("btnexport"), ("9"), ("120"), ("222"), ("30"), ((var___pom3=((string[])var__main_txt_popis)[38])==null? "" : var___pom3) + (""));
 __main_saddbutton(("panel4"), ("btnimport"), ("9"), ("155"), ("222"), ("30"), ((var___pom4=((string[])var__main_txt_popis)[41])==null? "" : var___pom4) + (""));
 return(function_result);
@@ -259,7 +259,7 @@ else
 ((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblhlavna", "main").ToLower(cul)]).AddRow(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell("Nazov", (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)), "false");}
 }
 double var___tmp1; var___pom=((var___tmp1=var___j+1)).ToString(cul);}
-((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul)]).Visible = bool.Parse(("false").ToLower(cul));
+((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul)]).Visible = false;
 // After refilling, the view goes back to the first page and the saved start is reset to match.
 __main_posunporadie(("0"));
 var__main_zaciatok = "0";

@@ -143,11 +143,11 @@ __main_pridajcislo(__main_selectedcontact.PagerNumber);
     // by default.
     if ( ((CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)]).Items.Count > 0) {
 ((Control) htControls[  "_" + Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)])
- .Enabled = ("true").ToLower(cul).Equals((  "true").ToLower());
+ .Enabled = true;
 ((ListControl) htControls[  "_" + Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)])
  .SelectedIndex = 0;
 ((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnsmssend", "main").ToLower(cul)])
- .Enabled = ("true").ToLower(cul).Equals((  "true").ToLower());
+ .Enabled = true;
     }
 }
 // The contact and dialog objects are disposed after every pick, whether or not it was confirmed.
@@ -304,10 +304,10 @@ htStreams.Remove("_main_c1");
     /// </summary>
     string __main_chxteraz_click () {
   try {
-    if ( (((IChecked) htControls["__main_chxkedy"])
- .Checked.ToString(cul)).ToLower(cul)== "true") {
+    if ( ((IChecked) htControls["__main_chxkedy"])
+ .Checked) {
 ((IChecked) htControls["__main_chxkedy"])
- .Checked = ("false").ToLower(cul).Equals((  "true").ToLower());
+ .Checked = false;
     }
     return "";
   }
@@ -398,7 +398,7 @@ AddRuntimeEvent( "_" + Other.FixRuntimeControlName("txbotv" + c + b, "main"), "g
     }
 __main_saddtextbox("panel0", "txbadresa", "9", "152", "222", "43", "");
 ((CEnhancedTextBox) htControls["_"+Other.FixRuntimeControlName("txbadresa", "main").ToLower(cul)])
- .multiline = ("true").ToLower(cul).Equals((  "true").ToLower());
+ .multiline = true;
 __main_saddtextbox("panel0", "txbtelefon", "9", "197", "120", "20", "");
 __main_saddtextbox("panel0", "txbtypt", "9", "219", "120", "20", "");
 __main_saddimagebutton("panel0", "btnvolaj", "165", "197", "32", "32", "", "false", "cstretchimage");
@@ -433,7 +433,7 @@ __main_saddlabel("panel0", "lblupdate", "5", "244", "120", "20", "");
  .GetCell("Nazov", (int) (b == "" ? 0 : double.Parse(b, cul)), true));
     b = ((b == "" ? 0 : double.Parse(b, cul)) + 1).ToString(cul);
     }
-    ((bool[])(var__main_panel_vytvoreny))[0] = bool.Parse("true");
+    ((bool[])(var__main_panel_vytvoreny))[0] = true;
     return "";
   }
   catch (Exception e) {
@@ -465,7 +465,7 @@ __main_prepni("0");
     string __main_chxkomplet_click () {
   try {
     if ( ((CEnhancedCheckBox) htControls["_"+Other.FixRuntimeControlName("chxkomplet", "main").ToLower(cul)])
- .Checked.ToString(cul).ToLower(cul)== "true") {
+ .Checked) {
 ((Control) htControls["_"+Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)])
  .Text = var__main_smstext + var__main_smstextfull;
     }

@@ -55,7 +55,7 @@ namespace Dbasic
 				// The address box is 40 high, twice the single-line boxes, and is made multiline
 				// on the next line. The phone row below starts at y 68–70 to clear it.
 				__main_saddtextbox("panel1", "txbnovyadresa", "85", "29", "146", "40", "");
-				((CEnhancedTextBox)htControls["__main_txbnovyadresa"]).multiline = Boolean.Parse("true".ToLower(cul));
+				((CEnhancedTextBox)htControls["__main_txbnovyadresa"]).multiline = true;
 				__main_saddlabel("panel1", "lbltelef", "9", "70", "75", "20", ((string[])var__main_txt_popis)[20] ?? "");
 				__main_saddtextbox("panel1", "txbnovytelefon", "85", "68", "146", "22", "");
 				__main_saddlabel("panel1", "lbltyp", "9", "90", "85", "20", ((string[])var__main_txt_popis)[23] ?? "");
@@ -147,7 +147,7 @@ namespace Dbasic
 				AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnovytelefon", "main"), "lostfocus", "_" + Other.FixRuntimeControlName("skrySIP", "main"));
 				AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnovyadresa", "main"), "lostfocus", "_" + Other.FixRuntimeControlName("skrySIP", "main"));
 				AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnovynazov", "main"), "lostfocus", "_" + Other.FixRuntimeControlName("skrySIP", "main"));
-				((Boolean[])var__main_panel_vytvoreny)[1] = Boolean.Parse("true");
+				((Boolean[])var__main_panel_vytvoreny)[1] = true;
 				exRet = ("");
 			} catch (Exception exError) {
 				ShowError(exError,

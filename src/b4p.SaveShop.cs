@@ -156,7 +156,7 @@ namespace Dbasic
                         var__main_pridany = "true";
                     }
                     __main_ulozzoznam();
-                    ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul))])).Visible = global::System.Convert.ToBoolean("False".ToLower(cul));
+                    ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul))])).Visible = false;
                     ((global::System.Windows.Forms.ListControl)(htControls[("_" + Other.FixRuntimeControlName("cbxtovar", "main").ToLower(cul))])).SelectedIndex = ((int)((((global::Dbasic.EnhancedControls.CEnhancedCombo)(htControls[("_" + Other.FixRuntimeControlName("cbxtovar", "main").ToLower(cul))])).Items.Count - 1)));
                     __main_spat_na_hlavnu();
                     __main_napln_kombo();
@@ -391,7 +391,7 @@ namespace Dbasic
                     }
                     __main_napln_kombo();
                     __main_spat_na_hlavnu();
-                    ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul))])).Visible = global::System.Convert.ToBoolean("False".ToLower(cul));
+                    ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul))])).Visible = false;
                     ((global::System.Windows.Forms.ListControl)(htControls[("_" + Other.FixRuntimeControlName("cbxtovar", "main").ToLower(cul))])).SelectedIndex = ((int)((((global::Dbasic.EnhancedControls.CEnhancedCombo)(htControls[("_" + Other.FixRuntimeControlName("cbxtovar", "main").ToLower(cul))])).Items.Count - 1)));
                 }
                 result = "";

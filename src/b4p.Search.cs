@@ -322,7 +322,7 @@ namespace Dbasic
 				double __stepvar2 = 1;
 				for ( ; ((__stepvar2 > 0 && double.Parse(var__main_pomocny, cul) <= __endvar2) || (__stepvar2 < 0 && double.Parse(var__main_pomocny, cul) >= __endvar2)); var__main_pomocny = (double.Parse(var__main_pomocny, cul) + __stepvar2).ToString(cul))
 				{
-					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).Enabled = bool.Parse(("true").ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).Enabled = true;
 					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).Text = ((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).GetCell("Meno", (int) (((var__main_pomocny == "") ? 0 : double.Parse(var__main_pomocny, cul)) + ((var__main_index == "") ? 0 : double.Parse(var__main_index, cul))), true));
 	                // The Stav text "true" picks image 16 and anything else picks image 17.
 	                if (((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).GetCell("Stav", (int) (((var__main_pomocny == "") ? 0 : double.Parse(var__main_pomocny, cul)) + ((var__main_index == "") ? 0 : double.Parse(var__main_index, cul))), true)) == "true")
@@ -342,7 +342,7 @@ namespace Dbasic
 				double __stepvar3 = 1;
 				for ( ; ((__stepvar3 > 0 && double.Parse(var__main_pomocny, cul) <= __endvar3) || (__stepvar3 < 0 && double.Parse(var__main_pomocny, cul) >= __endvar3)); var__main_pomocny = (double.Parse(var__main_pomocny, cul) + __stepvar3).ToString(cul))
 				{
-					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).Enabled = bool.Parse(("false").ToLower(cul));
+					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).Enabled = false;
 					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).Text = "";
 					((Dbasic.EnhancedControls.CEnhancedImageButton) htControls["_" + Other.FixRuntimeControlName("btnobch" + var__main_pomocny , "main").ToLower(cul)]).MyBitmap = Other.GetBitmapFromString(((System.Collections.ArrayList) htControls["__main_iglzoznam"])[15]);
 
@@ -463,7 +463,7 @@ namespace Dbasic
 		{
 			try
 			{
-				((Dbasic.EnhancedControls.CEnhancedTextBox) htControls[this.sender]).handled = bool.Parse(("true").ToLower(cul));
+				((Dbasic.EnhancedControls.CEnhancedTextBox) htControls[this.sender]).handled = true;
 				return "";
 			}
 			catch (Exception exc_txb_keypress)
@@ -484,15 +484,15 @@ namespace Dbasic
 			string var__main_pocitadlo = null;
 			try
 			{
-				if (((bool[]) var__main_panel_vytvoreny)[1].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+				if (((bool[]) var__main_panel_vytvoreny)[1])
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtypt" , "main").ToLower(cul)]).Items.Clear();
 				}
-				if (((bool[]) var__main_panel_vytvoreny)[2].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+				if (((bool[]) var__main_panel_vytvoreny)[2])
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtyp" , "main").ToLower(cul)]).Items.Clear();
 				}
-				if (((bool[]) var__main_panel_vytvoreny)[5].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+				if (((bool[]) var__main_panel_vytvoreny)[5])
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtovar" , "main").ToLower(cul)]).Items.Clear();
 				}
@@ -502,31 +502,31 @@ namespace Dbasic
 				for ( ; ((__stepvar10 > 0 && double.Parse(var__main_pocitadlo, cul) <= __endvar10) || (__stepvar10 < 0 && double.Parse(var__main_pocitadlo, cul) >= __endvar10)); var__main_pocitadlo = (double.Parse(var__main_pocitadlo, cul) + __stepvar10).ToString(cul))
 				{
 					var__main_pomocny = ((System.Collections.ArrayList) htControls["__main_arltried"])[(int) double.Parse(((var__main_pocitadlo == "") ? "0" : var__main_pocitadlo), cul)].ToString();
-					if (((bool[]) var__main_panel_vytvoreny)[1].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+					if (((bool[]) var__main_panel_vytvoreny)[1])
 					{
 						((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtypt" , "main").ToLower(cul)]).Items.Add(((object) var__main_pomocny));
 					}
-					if (((bool[]) var__main_panel_vytvoreny)[2].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+					if (((bool[]) var__main_panel_vytvoreny)[2])
 					{
 						((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtyp" , "main").ToLower(cul)]).Items.Add(((object) var__main_pomocny));
 					}
-					if (((bool[]) var__main_panel_vytvoreny)[5].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+					if (((bool[]) var__main_panel_vytvoreny)[5])
 					{
 						((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtovar" , "main").ToLower(cul)]).Items.Add(((object) var__main_pomocny));
 					}
 				}
 				// SelectedIndex 0 is set only when there are categories; an empty combo has no item 0.
-				if (((bool[]) var__main_panel_vytvoreny)[1].ToString(cul).ToLower(cul) == ("true").ToLower(cul) && ((System.Collections.ArrayList) htControls["__main_arltried"]).Count > 0)
+				if (((bool[]) var__main_panel_vytvoreny)[1] && ((System.Collections.ArrayList) htControls["__main_arltried"]).Count > 0)
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtypt" , "main").ToLower(cul)]).SelectedIndex = 0;
 				}
-				if (((bool[]) var__main_panel_vytvoreny)[2].ToString(cul).ToLower(cul) == ("true").ToLower(cul) && ((System.Collections.ArrayList) htControls["__main_arltried"]).Count > 0)
+				if (((bool[]) var__main_panel_vytvoreny)[2] && ((System.Collections.ArrayList) htControls["__main_arltried"]).Count > 0)
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtyp" , "main").ToLower(cul)]).SelectedIndex = 0;
 				}
 				// cbxtovar gets one more entry, text 40, added after the categories. It is not
 				// sorted in and is not selected.
-				if (((bool[]) var__main_panel_vytvoreny)[5].ToString(cul).ToLower(cul) == ("true").ToLower(cul))
+				if (((bool[]) var__main_panel_vytvoreny)[5])
 				{
 					((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxtovar" , "main").ToLower(cul)]).Items.Add(((object) ((tmpStr1 = ((string[]) var__main_txt_popis)[40]) == null ? "" : tmpStr1)));
 				}
@@ -547,7 +547,7 @@ namespace Dbasic
 		{
 			try
 			{
-				if (((string) var__main_gsmmodul).ToLower(cul) == ("true").ToLower(cul))
+				if (((string) var__main_gsmmodul).ToLower(cul) == "true")
 				{
 					// The old entry is removed first because htControls.Add throws on a duplicate
 					// key.

@@ -131,7 +131,7 @@ __main_saddimagebutton("panel2", "btnhladaj", "158", "227", "32", "32", "", "fal
 ((IImage)htControls["__main_btnhladaj"]).MyBitmap = this.Other.GetBitmapFromString(((System.Collections.ArrayList)htControls["__main_iglzoznam"])[7]);
 __main_saddimagebutton("panel2", "btnzrus", "199", "227", "32", "32", "", "false", "cstretchimage");
 ((IImage)htControls["__main_btnzrus"]).MyBitmap = this.Other.GetBitmapFromString(((System.Collections.ArrayList)htControls["__main_iglzoznam"])[8]);
-((bool[])var__main_panel_vytvoreny)[2]=bool.Parse("true");
+((bool[])var__main_panel_vytvoreny)[2]=true;
 } catch (System.Exception ex) {
             // Any exception is shown with the method name, and the method still returns "".
             ShowError(ex, "__main_panel2_create");
@@ -252,7 +252,7 @@ var__main_uprava="true";
 __main_prepni("1");
 
 ((IText)htControls["__main_txbnovynazov"]).Text = (string)((CEnhancedTable)htControls["_"+Dbasic.Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Nazov",(int)(foundRow==""?0D:double.Parse(foundRow,cul)), true);
-((IEnabled)htControls["__main_txbnovynazov"]).Enabled=bool.Parse("true".ToLower(cul));
+((IEnabled)htControls["__main_txbnovynazov"]).Enabled=true;
 ((IText)htControls["__main_txbnovyadresa"]).Text = (string)((CEnhancedTable)htControls["_"+Dbasic.Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Adresa",(int)(foundRow==""?0D:double.Parse(foundRow,cul)), true);
 ((IText)htControls["__main_txbnovytelefon"]).Text = (string)((CEnhancedTable)htControls["_"+Dbasic.Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Telefon",(int)(foundRow==""?0D:double.Parse(foundRow,cul)), true);
 

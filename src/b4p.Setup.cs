@@ -149,9 +149,9 @@ namespace Dbasic
 					// The panel is switched first because prepni creates panel 6 on first use, and
 					// the controls set below exist only after that.
 					__main_prepni("6") ;
-					((System.Windows.Forms.Control) ((Dbasic.EnhancedControls.CEnhancedCombo) (htControls["_" + Dbasic.Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)]))).Enabled = bool.Parse("false".ToLower(cul)) ;
-					((Dbasic.EnhancedControls.CEnhancedImageButton) (htControls["_" + Dbasic.Other.FixRuntimeControlName("btnsmssend", "main").ToLower(cul)])).Enabled = bool.Parse("false".ToLower(cul)) ;
-					((Dbasic.EnhancedControls.CEnhancedCheckBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("chxkomplet", "main").ToLower(cul)])).Checked = bool.Parse("false".ToLower(cul)) ;
+					((System.Windows.Forms.Control) ((Dbasic.EnhancedControls.CEnhancedCombo) (htControls["_" + Dbasic.Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)]))).Enabled = false ;
+					((Dbasic.EnhancedControls.CEnhancedImageButton) (htControls["_" + Dbasic.Other.FixRuntimeControlName("btnsmssend", "main").ToLower(cul)])).Enabled = false ;
+					((Dbasic.EnhancedControls.CEnhancedCheckBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("chxkomplet", "main").ToLower(cul)])).Checked = false ;
 					// Both the short and the full message are normalised before the short one is
 					// shown, and dlzkasms then works on the text already in the box.
 					var__main_smstext = __main_upravsms(var__main_smstext) ;
@@ -188,7 +188,7 @@ namespace Dbasic
 			string gsmLine = "" ;
 			string functionReturnValue = null ;
 			try {
-				if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_subor_setup)).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+				if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__main_subor_setup))) {
 					htStreams.Add("_main_c1", new CStreamReader(System.IO.Path.Combine(b4pdir, var__main_subor_setup), System.Text.Encoding.ASCII)) ;
 					((System.IO.StreamReader) htStreams["_main_c1"]).ReadLine() ;
 					
@@ -458,13 +458,13 @@ namespace Dbasic
 			try {
 				// The main CSV is checked and then loaded. When it is missing, the user sees text
 				// entries 32 and 33 and the backup file is loaded instead.
-				if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "shops.csv")).ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+				if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, "shops.csv"))) {
 					__main_over_spravnost("shops.csv") ;
-					((Dbasic.EnhancedControls.CEnhancedTable) (htControls["_" + Dbasic.Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)])).LoadCSV("shops.csv", ';', bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul))) ;
+					((Dbasic.EnhancedControls.CEnhancedTable) (htControls["_" + Dbasic.Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)])).LoadCSV("shops.csv", ';', false, false) ;
 				}
 				else {
 					System.Windows.Forms.MessageBox.Show(((messageStart = ((string[]) (var__main_txt_popis))[32]) != null ? messageStart : "")+"\r\n"+((messageEnd = ((string[]) (var__main_txt_popis))[33]) != null ? messageEnd : ""), "WMM Shops", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) ;
-					((Dbasic.EnhancedControls.CEnhancedTable) (htControls["_" + Dbasic.Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)])).LoadCSV("shops_backup.csv", ';', bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul))) ;
+					((Dbasic.EnhancedControls.CEnhancedTable) (htControls["_" + Dbasic.Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)])).LoadCSV("shops_backup.csv", ';', false, false) ;
 				}
 				((Dbasic.EnhancedControls.CEnhancedTable) (htControls["_" + Dbasic.Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)])).dataTable.DefaultView.Sort = "Nazov ASC" ;
 				functionReturnValue = "" ;
@@ -484,24 +484,24 @@ namespace Dbasic
 				// Each panel is built on first use through its registered "<panel>_Create"
 				// routine. That routine must set its flag in var__main_panel_vytvoreny, or it runs
 				// again on every switch.
-				if (! (((bool[]) (var__main_panel_vytvoreny))[(int) (var__main_kam.Substring(5) == "" ? 0 : double.Parse(var__main_kam.Substring(5), cul))].ToString(cul).ToLower(cul) == "true")) {
+				if (! (((bool[]) (var__main_panel_vytvoreny))[(int) (var__main_kam.Substring(5) == "" ? 0 : double.Parse(var__main_kam.Substring(5), cul))])) {
 					((b4p.del0) (htSubs["_" + Dbasic.Other.FixRuntimeControlName(var__main_kam+"_Create", "main").ToLower(cul)]))() ;
 				}
 				if (LCompareEqual(var__main_kam, "panel1") && var__main_boonovy.ToLower(cul) == "true")  {
 					__main_novy_cisty() ;
 				}
-				((Dbasic.IEnabled) (htControls["_" + Dbasic.Other.FixRuntimeControlName("panel" + var__main_aktualny_panel, "main").ToLower(cul)])).Enabled = bool.Parse("false".ToLower(cul)) ;
-				((System.Windows.Forms.Control) (htControls["_" + Dbasic.Other.FixRuntimeControlName("panel" + var__main_aktualny_panel, "main").ToLower(cul)])).Visible = bool.Parse("false".ToLower(cul)) ;
-				((Dbasic.IEnabled) (htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_kam, "main").ToLower(cul)])).Enabled = bool.Parse("true".ToLower(cul)) ;
-				((System.Windows.Forms.Control) (htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_kam, "main").ToLower(cul)])).Visible = bool.Parse("true".ToLower(cul)) ;
+				((Dbasic.IEnabled) (htControls["_" + Dbasic.Other.FixRuntimeControlName("panel" + var__main_aktualny_panel, "main").ToLower(cul)])).Enabled = false ;
+				((System.Windows.Forms.Control) (htControls["_" + Dbasic.Other.FixRuntimeControlName("panel" + var__main_aktualny_panel, "main").ToLower(cul)])).Visible = false ;
+				((Dbasic.IEnabled) (htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_kam, "main").ToLower(cul)])).Enabled = true ;
+				((System.Windows.Forms.Control) (htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_kam, "main").ToLower(cul)])).Visible = true ;
 				// The change and delete menu items are active only on panel 0.
 				if (LCompareEqual(var__main_kam.Substring(5), "0"))  {
-					__main_mzmenit.Enabled = bool.Parse("true".ToLower(cul)) ;
-					__main_mdelete.Enabled = bool.Parse("true".ToLower(cul)) ;
+					__main_mzmenit.Enabled = true ;
+					__main_mdelete.Enabled = true ;
 				}
 				else {
-					__main_mzmenit.Enabled = bool.Parse("false".ToLower(cul)) ;
-					__main_mdelete.Enabled = bool.Parse("false".ToLower(cul)) ;
+					__main_mzmenit.Enabled = false ;
+					__main_mdelete.Enabled = false ;
 				}
 				// This is updated last, so the hide step above still refers to the panel that was
 				// being left.
@@ -519,7 +519,7 @@ namespace Dbasic
 			
 			string functionReturnValue = null ;
 			try {
-				inputPanel.Enabled = bool.Parse("false".ToLower(cul)) ;
+				inputPanel.Enabled = false ;
 				functionReturnValue = "" ;
 			}
 			catch (System.Exception ex) {
@@ -567,7 +567,7 @@ namespace Dbasic
 				__main_saddimagebutton("panel6", "btnsmskontakty", "199", "12", "32", "32", "", "false", "cstretchimage") ;
 				((Dbasic.EnhancedControls.CEnhancedImageButton) (htControls["_" + Dbasic.Other.FixRuntimeControlName("btnsmskontakty", "main").ToLower(cul)])).MyBitmap = this.Other.GetBitmapFromString(((System.Collections.ArrayList) (htControls["__main_iglzoznam"]))[18]) ;
 				__main_saddtextbox("panel6", "txbsmstext", "9", "53", "222", "135", "") ;
-				((Dbasic.EnhancedControls.CEnhancedTextBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)])).multiline = bool.Parse("true".ToLower(cul)) ;
+				((Dbasic.EnhancedControls.CEnhancedTextBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)])).multiline = true ;
 				__main_saddlabel("panel6", "lblsmsinfo", "9", "195", "190", "18", "") ;
 				__main_saddcheckbox("panel6", "chxkomplet", "9", "215", "188", "22", ((string[]) (var__main_txt_popis))[54] != null ? ((string[]) (var__main_txt_popis))[54] : "") ;
 				
@@ -575,7 +575,7 @@ namespace Dbasic
 				((Dbasic.EnhancedControls.CEnhancedImageButton) (htControls["_" + Dbasic.Other.FixRuntimeControlName("btnsmssend", "main").ToLower(cul)])).MyBitmap = this.Other.GetBitmapFromString(((System.Collections.ArrayList) (htControls["__main_iglzoznam"]))[5]) ;
 				__main_saddimagebutton("panel6", "btnsmsspat", "199", "231", "32", "32", "", "false", "cstretchimage") ;
 				((Dbasic.EnhancedControls.CEnhancedImageButton) (htControls["_" + Dbasic.Other.FixRuntimeControlName("btnsmsspat", "main").ToLower(cul)])).MyBitmap = this.Other.GetBitmapFromString(((System.Collections.ArrayList) (htControls["__main_iglzoznam"]))[9]) ;
-				((bool[]) (var__main_panel_vytvoreny))[6] = bool.Parse("true") ;
+				((bool[]) (var__main_panel_vytvoreny))[6] = true ;
 				functionReturnValue = "" ;
 			}
 			catch (System.Exception ex) {

@@ -41,7 +41,7 @@ private string __main_saddbutton(string var__main_parent,string var__main_name,s
 catch(Exception ex){ShowError(ex,"__main_saddbutton");return "";}finally{}}
 private string __main_ukazsip()
 { try
- { inputPanel.Enabled=bool.Parse(("true").ToLower(cul));
+ { inputPanel.Enabled=true;
  return "";}
 catch(Exception ex){ShowError(ex,"__main_ukazsip");return "";}finally{}}
 private string __main_hlavnyzoznam()
@@ -172,7 +172,7 @@ private string __main_btnnastav_click()
  __main_napln_kateg();
  __main_napln_typ();
  __main_spat_na_hlavnu();
- ((Control)((CEnhancedTextBox)htControls[(object)("_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul))])).Visible=(bool.Parse(("false").ToLower(cul)));//sipka
+ ((Control)((CEnhancedTextBox)htControls[(object)("_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul))])).Visible=false;//sipka
  ((ListControl)((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))])).SelectedIndex=(int)(((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))]).Items.Count-1);
  return "";}
 catch(Exception ex){ShowError(ex,"__main_btnnastav_click");return "";}finally{}}
@@ -194,7 +194,7 @@ catch(Exception ex){ShowError(ex,"__main_saddlistbox");return "";}finally{}}
 private string __main_btnzrus_click()
 { try
  { __main_spat_na_hlavnu();
- ((Control)((CEnhancedTextBox)htControls[(object)("_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul))])).Visible=(bool.Parse(("false").ToLower(cul)));//sipka
+ ((Control)((CEnhancedTextBox)htControls[(object)("_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul))])).Visible=false;//sipka
  ((ListControl)((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))])).SelectedIndex=(int)(((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))]).Items.Count-1);
  return "";}
 catch(Exception ex){ShowError(ex,"__main_btnzrus_click");return "";}finally{}}

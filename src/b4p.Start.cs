@@ -34,7 +34,7 @@ this.htControls.Remove("__main_flb");
 this.__main_flb = new FormLib.FormLib(((Form)this.CEnhancedObject.GetControlStringOrRef("main","frmshops")),this);
 this.htControls.Add("__main_flb",this.__main_flb);
 if (!this.CEnhancedObject.htShemotAzamim.Contains(this.__main_flb)) {this.CEnhancedObject.htShemotAzamim.Add(this.__main_flb,"__main_flb");}
-this.__main_flb.MinimizeBox = bool.Parse("true".ToLower(cul));
+this.__main_flb.MinimizeBox = true;
 triedList = new ArrayList();
 triedKey = "_" + Other.FixRuntimeControlName("arltried","main").ToLower(cul);
 this.htControls.Remove(triedKey);
@@ -83,14 +83,14 @@ baseDir = this.b4pdir;
 fileName = ((String[])this.var__main_subory)[(int)((index == "" ? 0 : double.Parse(index,cul)) - 1)];
 // Path.Combine returns the second path when it is rooted, so full paths built from the program
 // folder are tested as they stand.
-if (File.Exists(Path.Combine(baseDir,fileName == null ? "" : fileName)).ToString(cul).ToLower(cul) == "true") {
+if (File.Exists(Path.Combine(baseDir,fileName == null ? "" : fileName))) {
 foundCount = ((foundCount == "" ? 0 : double.Parse(foundCount,cul)) + 1).ToString(cul);
 } else {
 break;}
 double next=fileCounter = fileCounter + 1;index = next.ToString(cul);}
 // Any missing file skips all setup and closes the form after the message.
 if (CompareEqual(foundCount,requiredCount)) {
-Cursor.Current = bool.Parse("true".ToLower(cul))?Cursors.WaitCursor:Cursors.Default;
+Cursor.Current = Cursors.WaitCursor;
 // Settings load before the language list and panels are built; later steps read the panel count,
 // the program language and the hand setting that it fills.
 this.__main_nacitaj_setup();
@@ -128,26 +128,26 @@ while (bitmapCounter <= lastBitmap) {
 double next=bitmapCounter = bitmapCounter + 1;index = next.ToString(cul);}
 ((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"]).MyBitmap = Other.GetBitmapFromString(((ArrayList)this.htControls["__main_iglzoznam"])[0]);
 ((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).BringToFront();
-((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Visible = bool.Parse("true".ToLower(cul));
+((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Visible = true;
 ((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Refresh();
 // This shop table stays hidden and disabled; it only holds rows, with one column per weekday
 // between the type and phone columns.
 this.__main_saddtable("frmshops","tblzoznam","0","0","240","270");
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)])).Visible = bool.Parse("false".ToLower(cul));
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)])).Enabled = bool.Parse("false".ToLower(cul));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).ColumnHeadersVisible = bool.Parse("true".ToLower(cul));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Nazov",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Typ",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"PO",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"UT",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"ST",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"SV",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"PI",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"SO",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"NE",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Telefon",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Adresa",0,bool.Parse("false".ToLower(cul)));
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Update",0,bool.Parse("false".ToLower(cul)));
+((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)])).Visible = false;
+((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)])).Enabled = false;
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).ColumnHeadersVisible = true;
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Nazov",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Typ",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"PO",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"UT",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"ST",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"SV",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"PI",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"SO",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"NE",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Telefon",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Adresa",0,false);
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Update",0,false);
 index = "0";
 // One panel per count from settings, named panel0 upward; all start hidden and disabled and are
 // marked as not created. An empty count gives -1 and no panels.
@@ -166,9 +166,9 @@ panel.BackColor = Color.White;
 this.htControls.Remove(panel.name);
 this.htControls.Add(panel.name,panel);
 panel.AddEvents();
-((IEnabled)this.htControls["_"+Other.FixRuntimeControlName("panel"+index,"main").ToLower(cul)]).Enabled = bool.Parse("false".ToLower(cul));
-((Control)this.htControls["_"+Other.FixRuntimeControlName("panel"+index,"main").ToLower(cul)]).Visible = bool.Parse("false".ToLower(cul));
-((bool[])this.var__main_panel_vytvoreny)[(int)((index == "" ? 0 : double.Parse(index,cul)))] = bool.Parse("false");
+((IEnabled)this.htControls["_"+Other.FixRuntimeControlName("panel"+index,"main").ToLower(cul)]).Enabled = false;
+((Control)this.htControls["_"+Other.FixRuntimeControlName("panel"+index,"main").ToLower(cul)]).Visible = false;
+((bool[])this.var__main_panel_vytvoreny)[(int)((index == "" ? 0 : double.Parse(index,cul)))] = false;
 double next=panelCounter = panelCounter + 1;index = next.ToString(cul);}
 // The language file is loaded before the panels are filled, because panel5 reads label texts 39
 // and 40 from the loaded text array.
@@ -183,16 +183,16 @@ this.var__main_uprava = "false";
 this.var__main_zmena_kat = "false";
 this.var__main_aktualny = "0";
 this.__main_nacitajzoznam();
-((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).ColumnHeadersVisible = bool.Parse("false".ToLower(cul));
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)])).Enabled = bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).ColumnHeadersVisible = false;
+((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)])).Enabled = false;
 var__main_prvy = "true";
 this.__main_spat_na_hlavnu();
-((Control)((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)])).Visible = bool.Parse("false".ToLower(cul));
+((Control)((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)])).Visible = false;
 ((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex = (int)(((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count - 1);
 this.__main_nastavpozadie();
-((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Visible = bool.Parse("false".ToLower(cul));
-// Restores the normal cursor; the false branch gives Cursors.Default.
-Cursor.Current = bool.Parse("false".ToLower(cul))?Cursors.WaitCursor:Cursors.Default;
+((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Visible = false;
+// Restores the normal cursor.
+Cursor.Current = Cursors.Default;
 } else {
 ((int)MessageBox.Show("Missing files!\r\nReinstall program!", "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1)).ToString(cul);
 this.__main_frmshops.close();
@@ -245,13 +245,13 @@ table.Height = 0;
 this.htControls.Remove(table.name);
 this.htControls.Add(table.name,table);
 table.AddEvents();
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)])).Visible = bool.Parse("false".ToLower(cul));
+((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)])).Visible = false;
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).AddCol(typeof(System.String),"Meno",10,false);
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).AddCol(typeof(System.String),"Stav",10,false);
 this.__main_saddlabel("panel5","lbltovar","9","237","85","18",((labelText = ((String[])this.var__main_txt_popis)[(int)(39)]) == null?"":labelText));
 this.__main_saddcombobox("panel5","cbxtovar","96","230","135","22");
 this.__main_saddtextbox("panel5","txbtovar","96","235","120","22","");
-((Control)((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)])).Visible = bool.Parse("false".ToLower(cul));
+((Control)((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)])).Visible = false;
 // Key presses in the hidden text box go to the shared txb_KeyPress handler.
 this.AddRuntimeEvent("_"+Other.FixRuntimeControlName("txbtovar","main"),"keypress","_"+Other.FixRuntimeControlName("txb_KeyPress","main"));
 // The hand setting swaps sides: for "true" the navigation column is at x 9 and shop buttons at 39,
@@ -299,7 +299,7 @@ double next=categoryCounter = categoryCounter + 1;index = next.ToString(cul);}
 ((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Add(((lastItemText = ((String[])this.var__main_txt_popis)[(int)(40)]) == null?"":lastItemText));
 ((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex = (int)(((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count - 1);
 ((Control)((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)])).Font = new Font(((Control)((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)])).Font.Name,14,((Control)((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)])).Font.Style);
-((bool[])this.var__main_panel_vytvoreny)[(int)(5)] = bool.Parse("true");
+((bool[])this.var__main_panel_vytvoreny)[(int)(5)] = true;
 result = "";
 } catch(System.Exception ex) {ShowError(ex,"__main_panel5_create");
 result = "";

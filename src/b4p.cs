@@ -416,7 +416,7 @@ namespace Dbasic
 				__main_uloz_kateg();
 				__main_napln_typ();
 				__main_spat_na_hlavnu();
-				((EnhancedControls.CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Visible=Convert.ToBoolean("false".ToLower(cul));
+				((EnhancedControls.CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Visible=false;
 				((EnhancedControls.CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex=(int)(((EnhancedControls.CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count-1);
 				return "";
 			}
@@ -453,14 +453,13 @@ namespace Dbasic
 			try
 			{
 				__main_zmena_jazyka_menu();
-				// A bool prints as "True" or "False", so it is lowered before comparing with
-				// "true". Each block updates only panels already built, since their controls do
-				// not exist otherwise.
-				if (((bool[])var__main_panel_vytvoreny)[0].ToString(cul).ToLower(cul)=="true")
+				// Each block updates only panels already built, since their controls do not exist
+				// otherwise.
+				if (((bool[])var__main_panel_vytvoreny)[0])
 				{
 					((EnhancedControls.CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Text=((string[])var__main_txt_popis)[18]??"";
 				}
-				if (((bool[])var__main_panel_vytvoreny)[1].ToString(cul).ToLower(cul)=="true")
+				if (((bool[])var__main_panel_vytvoreny)[1])
 				{
 					((IText)htControls["__main_lblcasn"]).Text=((string[])var__main_txt_popis)[19]??"";
 					((IText)htControls["__main_lbltelef"]).Text=((string[])var__main_txt_popis)[20]??"";
@@ -468,7 +467,7 @@ namespace Dbasic
 					((IText)htControls["__main_lblnazov"]).Text=((string[])var__main_txt_popis)[22]??"";
 					((IText)htControls["__main_lbltyp"]).Text=((string[])var__main_txt_popis)[23]??"";
 				}
-				if (((bool[])var__main_panel_vytvoreny)[2].ToString(cul).ToLower(cul)=="true")
+				if (((bool[])var__main_panel_vytvoreny)[2])
 				{
 					((IText)htControls["__main_btntyp"]).Text=((string[])var__main_txt_popis)[24]??"";
 					((IText)htControls["__main_btnden"]).Text=((string[])var__main_txt_popis)[25]??"";
@@ -488,11 +487,11 @@ namespace Dbasic
 						dayIndex=next.ToString(cul);
 					}
 				}
-				if (((bool[])var__main_panel_vytvoreny)[3].ToString(cul).ToLower(cul)=="true")
+				if (((bool[])var__main_panel_vytvoreny)[3])
 				{
 					((IText)htControls["__main_lblkateg"]).Text=((string[])var__main_txt_popis)[29]??"";
 				}
-				if (((bool[])var__main_panel_vytvoreny)[4].ToString(cul).ToLower(cul)=="true")
+				if (((bool[])var__main_panel_vytvoreny)[4])
 				{
 					((IText)htControls["__main_lbljazyk"]).Text=((string[])var__main_txt_popis)[30]+":";
 					((IText)htControls["__main_chxlava"]).Text=((string[])var__main_txt_popis)[52]??"";
@@ -504,11 +503,11 @@ namespace Dbasic
 					__main_diauloz.Filter=((string[])var__main_txt_popis)[42]+"|*.csv";
 					__main_diaotvor.Filter=((string[])var__main_txt_popis)[42]+"|*.csv";
 				}
-				if (((bool[])var__main_panel_vytvoreny)[5].ToString(cul).ToLower(cul)=="true")
+				if (((bool[])var__main_panel_vytvoreny)[5])
 				{
 					((IText)htControls["__main_lbltovar"]).Text=((string[])var__main_txt_popis)[39]??"";
 				}
-				if (((bool[])var__main_panel_vytvoreny)[6].ToString(cul).ToLower(cul)=="true")
+				if (((bool[])var__main_panel_vytvoreny)[6])
 				{
 					((IText)htControls["__main_lblsmskontakt"]).Text=((string[])var__main_txt_popis)[47]??"";
 					((IText)htControls["__main_chxkomplet"]).Text=((string[])var__main_txt_popis)[54]??"";
