@@ -504,8 +504,8 @@ namespace Dbasic {
 			string var__main_aktfold = null;
 			try {
 				__main_diaotvor.Filter = ((string[])var__main_txt_popis)[42] + "|*.csv";
-				// A DialogResult of 2 is Cancel, so any other result goes ahead with the import.
-				if (((int)__main_diaotvor.ShowDialog()).ToString(cul)!="2") {
+				// Any result but Cancel goes ahead with the import.
+				if (__main_diaotvor.ShowDialog()!=DialogResult.Cancel) {
 					// The chosen file overwrites shops.csv. Path.Combine returns FileName
 					// unchanged when it is already a full path.
 					System.IO.File.Copy(System.IO.Path.Combine(b4pdir, __main_diaotvor.FileName), System.IO.Path.Combine(b4pdir, "shops.csv"), true);
@@ -517,7 +517,7 @@ namespace Dbasic {
 					}else {
 						var__main_aktfold = "";
 					}
-					MessageBox.Show(var__main_aktfold + "\r\n" + ((string[])var__main_txt_popis)[57], "WMM Shops", (MessageBoxButtons)System.Windows.Forms.MessageBoxButtons.OK, (MessageBoxIcon)MessageBoxIcon.Question, (MessageBoxDefaultButton)System.Windows.Forms.MessageBoxDefaultButton.Button1);
+					MessageBox.Show(var__main_aktfold + "\r\n" + ((string[])var__main_txt_popis)[57], "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					__main_frmshops.close();
 				}
 				return "";

@@ -25,7 +25,7 @@ namespace Dbasic
                 }
                 var_myformat = (var_myformat + var_mydate);
                 __main_diauloz.FileName = ("shops" + (var_myformat + ".csv"));
-                if (!(global::System.Convert.ToString(((int)(__main_diauloz.ShowDialog())), cul).Equals("2"))) {
+                if (__main_diauloz.ShowDialog() != global::System.Windows.Forms.DialogResult.Cancel) {
                     global::System.IO.File.Copy(global::System.IO.Path.Combine(b4pdir, "shops.csv"), global::System.IO.Path.Combine(b4pdir, __main_diauloz.FileName), true);
                     string doneText = ((string[])(this.var__main_txt_popis))[55];
                     global::System.Windows.Forms.MessageBox.Show((doneText != null ? doneText : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -44,7 +44,7 @@ namespace Dbasic
             string result;
             try {
                 string questionText = ((string[])(this.var__main_txt_popis))[49];
-                if (global::System.Convert.ToString(((int)(global::System.Windows.Forms.MessageBox.Show((questionText != null ? questionText : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1))), cul).Equals("6")) {
+                if (global::System.Windows.Forms.MessageBox.Show((questionText != null ? questionText : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1) == global::System.Windows.Forms.DialogResult.Yes) {
                     htControls.Remove("__main_smssprava");
                     this.__main_smssprava = new global::Email.SMSMessage(this.__main_cbxvalue("cbxsmscisla"), ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul))])).Text);
                     htControls.Add("__main_smssprava", this.__main_smssprava);
@@ -113,7 +113,7 @@ namespace Dbasic
             try {
                 if (!(((global::Dbasic.IText)(htControls["__main_txbnovynazov"])).Text.Equals(""))) {
                     var_question = ((string[])(this.var__main_txt_popis))[37];
-                    if (global::System.Convert.ToString(((int)(global::System.Windows.Forms.MessageBox.Show((var_question != null ? var_question : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1))), cul).Equals("6")) {
+                    if (global::System.Windows.Forms.MessageBox.Show((var_question != null ? var_question : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1) == global::System.Windows.Forms.DialogResult.Yes) {
                         var_index = "0";
                         for (double var_jan = double.Parse(var_index, cul), var_last = 6; (var_jan <= var_last); ) {
                             ((string[])(var__main_pomocne))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))] = __main_kode(((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "0")), "main").ToLower(cul))])).Text, ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "1")), "main").ToLower(cul))])).Text, ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "2")), "main").ToLower(cul))])).Text, ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "3")), "main").ToLower(cul))])).Text);
@@ -363,7 +363,7 @@ namespace Dbasic
             string result;
             try {
                 var_question = ((string[])(var__main_txt_popis))[46];
-                if (global::System.Convert.ToString(((int)(global::System.Windows.Forms.MessageBox.Show((var_question != null ? var_question : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1))), cul).Equals("6")) {
+                if (global::System.Windows.Forms.MessageBox.Show((var_question != null ? var_question : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1) == global::System.Windows.Forms.DialogResult.Yes) {
                     if ((((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).dataTable.DefaultView.Count > 1)) {
                         var_found = global::System.Convert.ToString(-1, cul);
                         var__main_pridany = "true";

@@ -292,7 +292,7 @@ var__main_aktualny=foundRow;
 __main_prepni("1");
 }
 else {
-((int)MessageBox.Show((dayText = ((string[])var__main_txt_popis)[34])==null?"":dayText , "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+MessageBox.Show((dayText = ((string[])var__main_txt_popis)[34])==null?"":dayText , "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 }
 
 // Refills the combo whether or not a row was found.

@@ -231,9 +231,10 @@ namespace Dbasic
 			
 			string functionReturnValue = null ;
 			try {
-				// The value is divided by 864E9, floored and taken modulo 7. For example, "1728E9"
-				// gives 2, and "" counts as 0. A negative value can give a negative remainder.
-				functionReturnValue = (System.Math.Floor((((var__main_kedy == "" ? 0 : double.Parse(var__main_kedy, cul)) / 864E9))) % 7).ToString(cul) ;
+				// The ticks are divided by the ticks of a day, floored and taken modulo 7. For
+				// example, "1728E9" gives 2, and "" counts as 0. A negative value can give a
+				// negative remainder.
+				functionReturnValue = (System.Math.Floor((((var__main_kedy == "" ? 0 : double.Parse(var__main_kedy, cul)) / System.TimeSpan.TicksPerDay))) % 7).ToString(cul) ;
 			}
 			catch (System.Exception ex) {
 				ShowError(ex, "__main_dentyzdna") ;

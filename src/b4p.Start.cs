@@ -194,7 +194,7 @@ this.__main_nastavpozadie();
 // Restores the normal cursor.
 Cursor.Current = Cursors.Default;
 } else {
-((int)MessageBox.Show("Missing files!\r\nReinstall program!", "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1)).ToString(cul);
+MessageBox.Show("Missing files!\r\nReinstall program!", "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 this.__main_frmshops.close();
 }
 
