@@ -33,7 +33,7 @@ for (;var___k<=var___j;var___k++)
 // The loop counter is a double, but items are indexed through var___pom, a string that always runs
 // one step behind it. Both are reset to "0" before each loop. An empty var___pom falls back to
 // index 0.
-double var___tmp1; var___pom=((var___tmp1=var___k+1)).ToString(cul);}
+var___pom=(var___k+1).ToString(cul);}
 ((ArrayList)htControls["__main_arltried"]).Sort((Other.GetComparar(0)));
 ((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items.Clear();
 var___pom = "0";
@@ -43,7 +43,7 @@ var___i = double.Parse((var___pom), cul);
 for (;var___i<=var___l;var___i++)
 {
 ((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items.Add((((ArrayList)htControls["__main_arltried"])[(int)((var___pom=="")?0:double.Parse((var___pom), cul))]).ToString());
-double var___tmp2; var___pom=((var___tmp2=var___i+1)).ToString(cul);}
+var___pom=(var___i+1).ToString(cul);}
 function_result = "";
 return(function_result);
 
@@ -90,25 +90,25 @@ try{
 
 
 var___pom = Other.FixRuntimeControlName((var__main_parent), "main").ToLower(cul);
-CEnhancedCombo var___objc = new CEnhancedCombo(this);
+CEnhancedCombo var___combo = new CEnhancedCombo(this);
 
-var___objc.name = "_" + Other.FixRuntimeControlName((var__main_name), "main").ToLower(cul);
+var___combo.name = "_" + Other.FixRuntimeControlName((var__main_name), "main").ToLower(cul);
 // Every size and position is the design value times a screen factor: index 1 for X and width,
 // index 2 for Y and height. A factor of 1.5 with left 9 gives 13 after the int cast cuts the
 // fraction. A null or empty factor counts as 0, which collapses the control.
-var___objc.Left = (int)(((var___pom3=((string[])var__main_screen)[1])==null?0:double.Parse((var___pom3==""?"0":var___pom3), cul)) * ((var__main_left=="")?0:double.Parse((var__main_left), cul)));
-var___objc.Top = (int)(((var___pom4=((string[])var__main_screen)[2])==null?0:double.Parse((var___pom4==""?"0":var___pom4), cul)) * ((var__main_top=="")?0:double.Parse((var__main_top), cul)));
-var___objc.Width = (int)(((var___pom2=((string[])var__main_screen)[1])==null?0:double.Parse((var___pom2==""?"0":var___pom2), cul)) * ((var__main_width=="")?0:double.Parse((var__main_width), cul)));
-var___objc.Height = (int)(((var___pom1=((string[])var__main_screen)[2])==null?0:double.Parse((var___pom1==""?"0":var___pom1), cul)) * ((var__main_height=="")?0:double.Parse((var__main_height), cul)));
-var___objc.BackColor = Color.White;
-var___objc.ForeColor = Color.Black;
+var___combo.Left = (int)(((var___pom3=((string[])var__main_screen)[1])==null?0:double.Parse((var___pom3==""?"0":var___pom3), cul)) * ((var__main_left=="")?0:double.Parse((var__main_left), cul)));
+var___combo.Top = (int)(((var___pom4=((string[])var__main_screen)[2])==null?0:double.Parse((var___pom4==""?"0":var___pom4), cul)) * ((var__main_top=="")?0:double.Parse((var__main_top), cul)));
+var___combo.Width = (int)(((var___pom2=((string[])var__main_screen)[1])==null?0:double.Parse((var___pom2==""?"0":var___pom2), cul)) * ((var__main_width=="")?0:double.Parse((var__main_width), cul)));
+var___combo.Height = (int)(((var___pom1=((string[])var__main_screen)[2])==null?0:double.Parse((var___pom1==""?"0":var___pom1), cul)) * ((var__main_height=="")?0:double.Parse((var__main_height), cul)));
+var___combo.BackColor = Color.White;
+var___combo.ForeColor = Color.Black;
 
-((Control)htControls["_" + var___pom]).Controls.Add(var___objc);
+((Control)htControls["_" + var___pom]).Controls.Add(var___combo);
 // Remove before Add so that building the combo again under the same name replaces the old entry
 // instead of throwing on a duplicate key.
-htControls.Remove(var___objc.name);
-htControls.Add(var___objc.name, var___objc);
-var___objc.AddEvents();
+htControls.Remove(var___combo.name);
+htControls.Add(var___combo.name, var___combo);
+var___combo.AddEvents();
 function_result = "";
 return(function_result);
 
@@ -135,7 +135,7 @@ for (;var___j<=var___k;var___j++)
 {
 var___obj = ((ArrayList)htControls["__main_arltried"])[(int)((var___i=="")?0:double.Parse((var___i), cul))].ToString();
 ((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items.Add((var___obj));
-double var___tmp1; var___i=((var___tmp1=var___j+1)).ToString(cul);}
+var___i=(var___j+1).ToString(cul);}
 function_result = "";
 return(function_result);
 
@@ -204,31 +204,31 @@ return(function_result);
 private  string __main_cbxtovar_selectionchanged(string var__main_index, string var__main_value)
  {
 string function_result = "";
-string var___total = "";
-string var___t2 = "";
-string var___tableRow = "";
+string var___category = "";
+string var___now = "";
+string var___time = "";
 double var___j;
 double var___l;
 string var___pom = "";
-string var___tmp = "";
+string var___day = "";
 try{
 
 
-var___t2 = DateTime.Now.Ticks.ToString(cul);
-var___tmp = __main_dentyzdna(var___t2);
-// The ticks are turned into a time-only string and parsed back, so var___t2 holds just the time of
+var___now = DateTime.Now.Ticks.ToString(cul);
+var___day = __main_dentyzdna(var___now);
+// The ticks are turned into a time-only string and parsed back, so var___now holds just the time of
 // day in the same form that the stored hours are parsed into. The day index is taken from the full
 // ticks before this line overwrites them.
-var___t2 = Other.DateTimeParse(new DateTime((long)((var___t2=="")?0:double.Parse((var___t2), cul))).ToString(timeFormat, cul), timeFormat).ToString(cul);
+var___now = Other.DateTimeParse(new DateTime((long)((var___now=="")?0:double.Parse((var___now), cul))).ToString(timeFormat, cul), timeFormat).ToString(cul);
 // The last combo item means every type, marked "NA". Any other item is matched against the first
 // character of its value, so type codes are one character long.
 if (!LCompareEqual(var__main_index, (((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtovar", "main").ToLower(cul)]).Items.Count - 1).ToString(cul)))
 {
-var___total = Other.SubString(__main_cbxvalue("cbxtovar"), 0, 1);
+var___category = Other.SubString(__main_cbxvalue("cbxtovar"), 0, 1);
 }
 else
 {
-var___total = "NA";
+var___category = "NA";
 }
 
 ((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblhlavna", "main").ToLower(cul)]).dataTable.Clear();
@@ -241,15 +241,15 @@ for (;var___j<=var___l;var___j++)
 
 // The hours column is picked by offset: column 2 plus the day index from __main_dentyzdna, so day
 // 0 reads column 2, day 1 column 3. The result is left in var__main_casy for the test below.
-__main_dekodujcasy(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell(((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int)(2 + ((var___tmp=="")?0:double.Parse((var___tmp), cul)))].MappingName, (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)));
+__main_dekodujcasy(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell(((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int)(2 + ((var___day=="")?0:double.Parse((var___day), cul)))].MappingName, (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)));
 // RCompareEqual is applied to the row's Typ value and LCompareEqual to the "NA" marker, so the two
 // sides may compare differently.
-if (RCompareEqual(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell("Typ", (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)), var___total) || LCompareEqual(var___total, "NA"))
+if (RCompareEqual(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell("Typ", (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)), var___category) || LCompareEqual(var___category, "NA"))
 {
 
 // A row counts as open when the current time falls in either interval: casy[0]..casy[1] or
 // casy[2]..casy[3], both ends inclusive. Touching either end widens that interval.
-if (((Other.DateTimeParse((((var___tableRow=((string[])var__main_casy)[1])==null? "" : var___tableRow)),timeFormat) >= ((var___t2=="")?0:double.Parse((var___t2), cul))) && (Other.DateTimeParse((((var___tableRow=((string[])var__main_casy)[0])==null? "" : var___tableRow)),timeFormat) <= ((var___t2=="")?0:double.Parse((var___t2), cul)))) || ((Other.DateTimeParse((((var___tableRow=((string[])var__main_casy)[3])==null? "" : var___tableRow)),timeFormat) >= ((var___t2=="")?0:double.Parse((var___t2), cul))) && (Other.DateTimeParse((((var___tableRow=((string[])var__main_casy)[2])==null? "" : var___tableRow)),timeFormat) <= ((var___t2=="")?0:double.Parse((var___t2), cul)))))
+if (((Other.DateTimeParse((((var___time=((string[])var__main_casy)[1])==null? "" : var___time)),timeFormat) >= ((var___now=="")?0:double.Parse((var___now), cul))) && (Other.DateTimeParse((((var___time=((string[])var__main_casy)[0])==null? "" : var___time)),timeFormat) <= ((var___now=="")?0:double.Parse((var___now), cul)))) || ((Other.DateTimeParse((((var___time=((string[])var__main_casy)[3])==null? "" : var___time)),timeFormat) >= ((var___now=="")?0:double.Parse((var___now), cul))) && (Other.DateTimeParse((((var___time=((string[])var__main_casy)[2])==null? "" : var___time)),timeFormat) <= ((var___now=="")?0:double.Parse((var___now), cul)))))
 {
 
 ((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblhlavna", "main").ToLower(cul)]).AddRow(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell("Nazov", (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)), "true");
@@ -258,7 +258,7 @@ else
 {
 ((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblhlavna", "main").ToLower(cul)]).AddRow(((string)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul)]).GetCell("Nazov", (int)((var___pom=="")?0:double.Parse((var___pom), cul)), true)), "false");}
 }
-double var___tmp1; var___pom=((var___tmp1=var___j+1)).ToString(cul);}
+var___pom=(var___j+1).ToString(cul);}
 ((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbtovar", "main").ToLower(cul)]).Visible = false;
 // After refilling, the view goes back to the first page and the saved start is reset to match.
 __main_posunporadie(("0"));

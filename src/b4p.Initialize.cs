@@ -42,8 +42,8 @@ namespace Dbasic
 		/// ShowError and the method still returns an empty string, so callers never see a failure.
 		/// </summary>
 		private String __main_panel1_create() {
-			String __main_txbnazovnovy = "";
-			String __main_lblkomu = "";
+			String index = "";
+			String text = "";
 			double exFor1, exFor2, exFor3, exFor4, exFor5;
 			String exRet;
 			try {
@@ -63,76 +63,76 @@ namespace Dbasic
 				// filled before this runs.
 				__main_saddcombobox("panel1", "cbxtypt", "95", "88", "136", "22");
 				((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Clear();
-				// __main_txbnazovnovy is reused as a string loop counter. It is set to i+1 at the
-				// end of each pass and parsed back as the index into lbxkateg, so it always equals
-				// the current i.
-				__main_txbnazovnovy = "0";
+				// index is the string form of each loop counter. It is set to i+1 at the end of
+				// each pass and parsed back as the index into lbxkateg, so it always equals the
+				// current i.
+				index = "0";
 				// With an empty lbxkateg this is -1 and the copy loop does not run.
 				exFor1 = ((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items.Count - 1;
-				for (var __main_i = Double.Parse(__main_txbnazovnovy, cul); __main_i <= exFor1; __main_i+=1) {
-					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Add(((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items[(int)(__main_txbnazovnovy == "" ? 0 : Double.Parse(__main_txbnazovnovy, cul))].ToString());
-					__main_txbnazovnovy = ((__main_i + 1)).ToString(cul);
+				for (var __main_i = Double.Parse(index, cul); __main_i <= exFor1; __main_i+=1) {
+					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Add(((CEnhancedListBox)htControls["_" + Other.FixRuntimeControlName("lbxkateg", "main").ToLower(cul)]).Items[(int)(index == "" ? 0 : Double.Parse(index, cul))].ToString());
+					index = ((__main_i + 1)).ToString(cul);
 				}
 				if (((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Count > 0) {
 					((ListControl)(CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).SelectedIndex = 0;
 				}
-				// Seven rows, 0..6, one per weekday. __main_lblkomu carries the row number as a
-				// string, the same way the inner counter does.
-				__main_lblkomu = "0";
+				// Seven rows, 0..6, one per weekday. text carries the row number as a string, the
+				// same way index does for the inner counter.
+				text = "0";
 				exFor2 = 6;
-				for (var __main_i = Double.Parse(__main_lblkomu, cul); __main_i <= exFor2; __main_i+=1) {
+				for (var __main_i = Double.Parse(text, cul); __main_i <= exFor2; __main_i+=1) {
 					// Row y = 110 + 17·row, so row 0 is at 110 and row 6 at 212, just above the
 					// time pickers at 240. The caption comes from var__main_dni[row], which
 					// therefore needs at least 7 entries.
-					__main_saddtextbox("panel1", "txbnewd" + __main_lblkomu, "9", (110 + 17 * (__main_lblkomu == "" ? 0 : Double.Parse(__main_lblkomu, cul))).ToString(cul), "34", "19", ((string[])var__main_dni)[(int)(__main_lblkomu == "" ? 0 : Double.Parse(__main_lblkomu, cul))] ?? "");
-					((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + __main_lblkomu, "main").ToLower(cul)]).Font = new Font(((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + __main_lblkomu, "main").ToLower(cul)]).Font.Name, 7, ((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + __main_lblkomu, "main").ToLower(cul)]).Font.Style);
-					AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnewd" + __main_lblkomu, "main"), "keypress", "_" + Other.FixRuntimeControlName("txb_KeyPress", "main"));
-					AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnewd" + __main_lblkomu, "main"), "gotfocus", "_" + Other.FixRuntimeControlName("txb_GotFocus3", "main"));
+					__main_saddtextbox("panel1", "txbnewd" + text, "9", (110 + 17 * (text == "" ? 0 : Double.Parse(text, cul))).ToString(cul), "34", "19", ((string[])var__main_dni)[(int)(text == "" ? 0 : Double.Parse(text, cul))] ?? "");
+					((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font = new Font(((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font.Name, 7, ((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font.Style);
+					AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnewd" + text, "main"), "keypress", "_" + Other.FixRuntimeControlName("txb_KeyPress", "main"));
+					AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnewd" + text, "main"), "gotfocus", "_" + Other.FixRuntimeControlName("txb_GotFocus3", "main"));
 					// The inner counter is reset to "0" for every row. Without the reset, the
 					// second row would start at column 4.
-					__main_txbnazovnovy = "0";
+					index = "0";
 					exFor3 = 3;
-					for (var __main_i2 = Double.Parse(__main_txbnazovnovy, cul); __main_i2 <= exFor3; __main_i2+=1) {
+					for (var __main_i2 = Double.Parse(index, cul); __main_i2 <= exFor3; __main_i2+=1) {
 						// Four time boxes per row at x = 43 + 47·col: 43, 90, 137 and 184, each 47
 						// wide. The last one ends at 231, the same right edge as the name and
 						// phone boxes (85+146). Names join row and column, e.g. row 2, column 3
 						// gives "txbnew23". Each box starts as "--".
-						__main_saddtextbox("panel1", "txbnew" + __main_lblkomu + __main_txbnazovnovy, (43 + 47 * (__main_txbnazovnovy == "" ? 0 : Double.Parse(__main_txbnazovnovy, cul))).ToString(cul), (110 + 17 * (__main_lblkomu == "" ? 0 : Double.Parse(__main_lblkomu, cul))).ToString(cul), "47", "19", "--");
-						((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + __main_lblkomu + __main_txbnazovnovy, "main").ToLower(cul)]).Font = new Font(((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + __main_lblkomu + __main_txbnazovnovy, "main").ToLower(cul)]).Font.Name, 7, ((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + __main_lblkomu + __main_txbnazovnovy, "main").ToLower(cul)]).Font.Style);
-						AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnew" + __main_lblkomu + __main_txbnazovnovy, "main"), "keypress", "_" + Other.FixRuntimeControlName("txb_KeyPress", "main"));
+						__main_saddtextbox("panel1", "txbnew" + text + index, (43 + 47 * (index == "" ? 0 : Double.Parse(index, cul))).ToString(cul), (110 + 17 * (text == "" ? 0 : Double.Parse(text, cul))).ToString(cul), "47", "19", "--");
+						((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font = new Font(((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font.Name, 7, ((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font.Style);
+						AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnew" + text + index, "main"), "keypress", "_" + Other.FixRuntimeControlName("txb_KeyPress", "main"));
 						// Time boxes use txb_GotFocus2, while the day captions use txb_GotFocus3.
 						// Both share txb_KeyPress.
-						AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnew" + __main_lblkomu + __main_txbnazovnovy, "main"), "gotfocus", "_" + Other.FixRuntimeControlName("txb_GotFocus2", "main"));
-						__main_txbnazovnovy = ((__main_i2 + 1)).ToString(cul);
+						AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnew" + text + index, "main"), "gotfocus", "_" + Other.FixRuntimeControlName("txb_GotFocus2", "main"));
+						index = ((__main_i2 + 1)).ToString(cul);
 					}
-					__main_lblkomu = ((__main_i + 1)).ToString(cul);
+					text = ((__main_i + 1)).ToString(cul);
 				}
 				__main_saddlabel("panel1", "lblcasn", "9", "242", "35", "25", ((string[])var__main_txt_popis)[19] ?? "");
 				__main_saddcombobox("panel1", "cbxhod", "45", "240", "40", "22");
 				((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxhod", "main").ToLower(cul)]).Items.Add("--");
-				__main_txbnazovnovy = "0";
+				index = "0";
 				exFor4 = 23;
-				for (var __main_i = Double.Parse(__main_txbnazovnovy, cul); __main_i <= exFor4; __main_i+=1) {
+				for (var __main_i = Double.Parse(index, cul); __main_i <= exFor4; __main_i+=1) {
 					// A zero is prefixed and the last two characters are kept. "0"+"5" gives "05",
 					// and "0"+"12" gives "012", which becomes "12". The result is 24 hour items,
 					// 00..23, after "--".
-					__main_lblkomu = "0" + __main_txbnazovnovy;
-					__main_lblkomu = (Other.SubString(__main_lblkomu, __main_lblkomu.Length - 2, 2));
-					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxhod", "main").ToLower(cul)]).Items.Add(__main_lblkomu);
-					__main_txbnazovnovy = ((__main_i + 1)).ToString(cul);
+					text = "0" + index;
+					text = (Other.SubString(text, text.Length - 2, 2));
+					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxhod", "main").ToLower(cul)]).Items.Add(text);
+					index = ((__main_i + 1)).ToString(cul);
 				}
 				__main_saddlabel("panel1", "lbldvojb", "87", "242", "4", "25", ":");
 				__main_saddcombobox("panel1", "cbxmin", "95", "240", "40", "22");
 				((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxmin", "main").ToLower(cul)]).Items.Add("--");
-				__main_txbnazovnovy = "0";
+				index = "0";
 				exFor5 = 3;
-				for (var __main_i = Double.Parse(__main_txbnazovnovy, cul); __main_i <= exFor5; __main_i+=1) {
+				for (var __main_i = Double.Parse(index, cul); __main_i <= exFor5; __main_i+=1) {
 					// The same two-digit padding for quarter hours: 0·15 gives "00", and 3·15
 					// gives "045", which becomes "45".
-					__main_lblkomu = "0" + ((__main_txbnazovnovy == "" ? 0 : Double.Parse(__main_txbnazovnovy, cul)) * 15).ToString(cul);
-					__main_lblkomu = (Other.SubString(__main_lblkomu, __main_lblkomu.Length - 2, 2));
-					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxmin", "main").ToLower(cul)]).Items.Add(__main_lblkomu);
-					__main_txbnazovnovy = ((__main_i + 1)).ToString(cul);
+					text = "0" + ((index == "" ? 0 : Double.Parse(index, cul)) * 15).ToString(cul);
+					text = (Other.SubString(text, text.Length - 2, 2));
+					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxmin", "main").ToLower(cul)]).Items.Add(text);
+					index = ((__main_i + 1)).ToString(cul);
 				}
 				((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxmin", "main").ToLower(cul)]).Items.Add("59");
 				__main_saddimagebutton("panel1", "btnvloz", "140", "234", "32", "32", "", "false", "cstretchimage");

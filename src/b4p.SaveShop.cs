@@ -72,15 +72,15 @@ namespace Dbasic
         private string __main_napln_jazyky()
         {
             string result;
-            string var_pismeno = "";
+            string var_item = "";
             string var_titulok = "";
             string var_riadok = "";
-            string var_pomo1 = "";
+            string var_index = "";
             try {
                 ((global::Dbasic.EnhancedControls.CEnhancedCombo)(htControls[("_" + Other.FixRuntimeControlName("cbxjazyk", "main").ToLower(cul))])).Items.Clear();
-                var_pomo1 = "0";
-                for (double var_ja = 0, var_last = ((((global::System.Collections.ArrayList)(this.htControls["__main_arrjazyky"])).Count - 1)); (var_ja <= var_last); ) {
-                    htStreams.Add("_main_c1", new CStreamReader(global::System.IO.Path.Combine(b4pdir, ((global::System.Collections.ArrayList)(this.htControls["__main_arrjazyky"]))[((int)(((var_pomo1.Equals("") ? 0 : double.Parse(var_pomo1, cul)))))].ToString()), System.Text.Encoding.UTF8));
+                var_index = "0";
+                for (double var_counter = 0, var_last = ((((global::System.Collections.ArrayList)(this.htControls["__main_arrjazyky"])).Count - 1)); (var_counter <= var_last); ) {
+                    htStreams.Add("_main_c1", new CStreamReader(global::System.IO.Path.Combine(b4pdir, ((global::System.Collections.ArrayList)(this.htControls["__main_arrjazyky"]))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))].ToString()), System.Text.Encoding.UTF8));
                     string line = ((global::System.IO.StreamReader)(htStreams["_main_c1"])).ReadLine();
                     var_riadok = line;
                     var_titulok = (line == null ? "@eof@" : var_riadok);
@@ -89,11 +89,11 @@ namespace Dbasic
                         htStreams.Remove("_main_c1");
                         global::System.GC.Collect();
                     }
-                    var_pismeno = Other.SubString(global::System.IO.Path.GetFileName(((global::System.Collections.ArrayList)(this.htControls["__main_arrjazyky"]))[((int)(((var_pomo1.Equals("") ? 0 : double.Parse(var_pomo1, cul)))))].ToString()), 0, 2);
-                    var_pismeno = (var_pismeno + (" - " + var_titulok));
-                    ((global::Dbasic.EnhancedControls.CEnhancedCombo)(htControls[("_" + Other.FixRuntimeControlName("cbxjazyk", "main").ToLower(cul))])).Items.Add(var_pismeno);
-                    double var_next = (var_ja = (var_ja + 1));
-                    var_pomo1 = global::System.Convert.ToString(var_next, cul);
+                    var_item = Other.SubString(global::System.IO.Path.GetFileName(((global::System.Collections.ArrayList)(this.htControls["__main_arrjazyky"]))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))].ToString()), 0, 2);
+                    var_item = (var_item + (" - " + var_titulok));
+                    ((global::Dbasic.EnhancedControls.CEnhancedCombo)(htControls[("_" + Other.FixRuntimeControlName("cbxjazyk", "main").ToLower(cul))])).Items.Add(var_item);
+                    var_counter = var_counter + 1;
+                    var_index = global::System.Convert.ToString(var_counter, cul);
                 }
                 result = "";
             } catch (global::System.Exception __exception__) {
@@ -115,10 +115,10 @@ namespace Dbasic
                     var_question = ((string[])(this.var__main_txt_popis))[37];
                     if (global::System.Windows.Forms.MessageBox.Show((var_question != null ? var_question : ""), "ZALRELIN Shops", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button1) == global::System.Windows.Forms.DialogResult.Yes) {
                         var_index = "0";
-                        for (double var_jan = double.Parse(var_index, cul), var_last = 6; (var_jan <= var_last); ) {
+                        for (double var_counter = double.Parse(var_index, cul), var_last = 6; (var_counter <= var_last); ) {
                             ((string[])(var__main_pomocne))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))] = __main_kode(((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "0")), "main").ToLower(cul))])).Text, ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "1")), "main").ToLower(cul))])).Text, ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "2")), "main").ToLower(cul))])).Text, ((global::Dbasic.EnhancedControls.CEnhancedTextBox)(htControls[("_" + Other.FixRuntimeControlName(("txbnew" + (var_index + "3")), "main").ToLower(cul))])).Text);
-                            double var_next = (var_jan = (var_jan + 1));
-                            var_index = global::System.Convert.ToString(var_next, cul);
+                            var_counter = var_counter + 1;
+                            var_index = global::System.Convert.ToString(var_counter, cul);
                         }
                         if (var__main_uprava.ToLower(cul).Equals("true")) {
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Adresa", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), ((global::Dbasic.IText)(htControls["__main_txbnovyadresa"])).Text);
@@ -127,11 +127,11 @@ namespace Dbasic
                             dateFormat = "dd.mm.yyyy".ToLower(cul).Replace("m", "M");
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Update", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), new System.DateTime(System.DateTime.Now.Ticks).ToString(dateFormat, cul));
                             var_index = "0";
-                            for (double var_ja = double.Parse(var_index, cul), var_last = 6; (var_ja <= var_last); ) {
+                            for (double var_counter = double.Parse(var_index, cul), var_last = 6; (var_counter <= var_last); ) {
                                 var_value = ((string[])(this.var__main_pomocne))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))];
                                 ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell(((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).TableStyles[0].GridColumnStyles[((int)((2 + ((var_index.Equals("") ? 0 : double.Parse(var_index, cul))))))].MappingName, ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), (var_value != null ? var_value : ""));
-                                double var_next = (var_ja = (var_ja + 1));
-                                var_index = global::System.Convert.ToString(var_next, cul);
+                                var_counter = var_counter + 1;
+                                var_index = global::System.Convert.ToString(var_counter, cul);
                             }
                             // The name goes last: the rows are sorted by it, so a new name moves the row.
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).SetCell("Nazov", ((int)(((var__main_aktualny.Equals("") ? 0 : double.Parse(var__main_aktualny, cul))))), ((global::Dbasic.IText)(htControls["__main_txbnovynazov"])).Text);
@@ -259,11 +259,11 @@ namespace Dbasic
                                 ((string[])(var__main_zorad))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))] = (var_second == null ? "" : var_second);
                                 ((string[])(var__main_zorad))[((int)((((var_index.Equals("") ? 0 : double.Parse(var_index, cul))) + 1)))] = var_swap;
                             }
-                            double var_nextPosition = (var_position = (var_position + 1));
-                            var_index = global::System.Convert.ToString(var_nextPosition, cul);
+                            var_position = var_position + 1;
+                            var_index = global::System.Convert.ToString(var_position, cul);
                         }
-                        double var_nextPass = (var_pass = (var_pass + var_step));
-                        var_limit = global::System.Convert.ToString(var_nextPass, cul);
+                        var_pass = var_pass + var_step;
+                        var_limit = global::System.Convert.ToString(var_pass, cul);
                     }
                     var_first = ((string[])(var__main_zorad))[0];
                     var_fourth = ((string[])(var__main_zorad))[3];
@@ -271,8 +271,8 @@ namespace Dbasic
                         var_index = "0";
                         for (double var_position = double.Parse(var_index, cul), var_last = 1; (var_position <= var_last); ) {
                             ((string[])(var__main_zorad))[((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul)))))] = "--";
-                            double var_nextPosition = (var_position = (var_position + 1));
-                            var_index = global::System.Convert.ToString(var_nextPosition, cul);
+                            var_position = var_position + 1;
+                            var_index = global::System.Convert.ToString(var_position, cul);
                         }
                         var_first = ((string[])(var__main_zorad))[0];
                         var_codes = __main_kodujcas((var_first == null ? "" : var_first));
@@ -369,13 +369,13 @@ namespace Dbasic
                         var__main_pridany = "true";
                         var_name = __main_cbxvalue("cbxvyber");
                         var_index = "0";
-                        for (double var_jah = double.Parse(var_index, cul), var_last = ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).dataTable.DefaultView.Count - 1; (var_jah <= var_last); ) {
+                        for (double var_counter = double.Parse(var_index, cul), var_last = ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).dataTable.DefaultView.Count - 1; (var_counter <= var_last); ) {
                             if (RCompareEqual(((string)(((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).GetCell("Nazov", ((int)(((var_index.Equals("") ? 0 : double.Parse(var_index, cul))))), true))), var_name)) {
                                 var_found = var_index;
                                 break;
                             }
-                            double var_next = (var_jah = (var_jah + 1));
-                            var_index = global::System.Convert.ToString(var_next, cul);
+                            var_counter = var_counter + 1;
+                            var_index = global::System.Convert.ToString(var_counter, cul);
                         }
                         if ((((var_found.Equals("") ? 0 : double.Parse(var_found, cul))) > (-1))) {
                             ((global::Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Other.FixRuntimeControlName("tblzoznam", "main").ToLower(cul))])).dataTable.DefaultView[((int)(((var_found.Equals("") ? 0 : double.Parse(var_found, cul)))))].Delete();

@@ -20,7 +20,7 @@ namespace Dbasic
    {
 private string __main_saddbutton(string var__main_parent,string var__main_name,string var__main_left,string var__main_top,string var__main_width,string var__main_height,string var__main_text)
 { string scaleLeft="";string scaleTop="";string scaleWidth="";string scaleHeight="";try
- { string right=Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
+ { string parent=Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
  CEnhancedButton __button=new CEnhancedButton(this);
  __button.name="_"+Other.FixRuntimeControlName(var__main_name,"main").ToLower(cul);
  // Left and Width use scale factor [1] of var__main_screen and Top and Height use [2], so designer
@@ -33,7 +33,7 @@ private string __main_saddbutton(string var__main_parent,string var__main_name,s
  __button.Text=var__main_text;
  __button.BackColor=Color.FromArgb(-2830136);
  __button.ForeColor=Color.Black;
- ((Control)htControls[(object)("_"+right)]).Controls.Add(__button);
+ ((Control)htControls["_"+parent]).Controls.Add(__button);
     // Any control already stored under the same name is removed first, so creating the control
     // again replaces the map entry instead of throwing on Add.
     htControls.Remove(__button.name);htControls.Add(__button.name,__button);__button.AddEvents();
@@ -178,7 +178,7 @@ private string __main_btnnastav_click()
 catch(Exception ex){ShowError(ex,"__main_btnnastav_click");return "";}finally{}}
 private string __main_saddlistbox(string var__main_parent,string var__main_name,string var__main_left,string var__main_top,string var__main_width,string var__main_height)
 { string scaleWidth="";string scaleTop="";string scaleHeight="";string scaleLeft="";try
- { string right=Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
+ { string parent=Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
  CEnhancedListBox __listbox=new CEnhancedListBox(this);
  __listbox.name="_"+Other.FixRuntimeControlName(var__main_name,"main").ToLower(cul);
  __listbox.Left= (int) (((scaleLeft=((string[])var__main_screen)[1])==null?0:double.Parse(scaleLeft==""?"0":scaleLeft,cul)) * (var__main_left=="" ? 0:double.Parse(var__main_left,cul))) ; 
@@ -187,7 +187,7 @@ private string __main_saddlistbox(string var__main_parent,string var__main_name,
  __listbox.Height= (int) (((scaleHeight=((string[])var__main_screen)[2])==null?0:double.Parse(scaleHeight==""?"0":scaleHeight,cul)) * (var__main_height=="" ? 0:double.Parse(var__main_height,cul))) ; 
  __listbox.BackColor=Color.White;
  __listbox.ForeColor=Color.Black;
- ((Control)htControls[(object)("_"+right)]).Controls.Add(__listbox);
+ ((Control)htControls["_"+parent]).Controls.Add(__listbox);
     htControls.Remove(__listbox.name);htControls.Add(__listbox.name,__listbox);__listbox.AddEvents();
  return "";}
 catch(Exception ex){ShowError(ex,"__main_saddlistbox");return "";}finally{}}
