@@ -23,22 +23,22 @@ namespace Dbasic {
 				string var__main_thisParent = Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
 				Dbasic.EnhancedControls.CEnhancedLabel var__main_lbl = new Dbasic.EnhancedControls.CEnhancedLabel(this);
 				var__main_lbl.name = "_"+Other.FixRuntimeControlName(var__main_name,"main").ToLower(cul);
-				string a;
-				a = ((string[])var__main_screen)[1];
+				string scaleLeft;
+				scaleLeft = ((string[])var__main_screen)[1];
 				// screen[1] is the horizontal scale factor and screen[2] the vertical one; left
 				// and width use [1], top and height use [2]. An empty or null factor or argument
 				// counts as 0. The product is truncated by the int cast, so a factor of 1.5 with
 				// left 9 gives 13.
-				var__main_lbl.Left = (int)((a == null ? 0 : Double.Parse(a==""?"0":a, cul)) * (var__main_left == "" ? 0 : Double.Parse(var__main_left, cul)));
-				string b;
-				b = ((string[])var__main_screen)[2];
-				var__main_lbl.Top = (int)((b == null ? 0 : Double.Parse(b==""?"0":b, cul)) * (var__main_top == "" ? 0 : Double.Parse(var__main_top, cul)));
-				string c;
-				c = ((string[])var__main_screen)[1];
-				var__main_lbl.Width = (int)((c == null ? 0 : Double.Parse(c==""?"0":c, cul)) * (var__main_width == "" ? 0 : Double.Parse(var__main_width, cul)));
-				string d;
-				d = ((string[])var__main_screen)[2];
-				var__main_lbl.Height = (int)((d == null ? 0 : Double.Parse(d==""?"0":d, cul)) * (var__main_height == "" ? 0 : Double.Parse(var__main_height, cul)));
+				var__main_lbl.Left = (int)((scaleLeft == null ? 0 : Double.Parse(scaleLeft==""?"0":scaleLeft, cul)) * (var__main_left == "" ? 0 : Double.Parse(var__main_left, cul)));
+				string scaleTop;
+				scaleTop = ((string[])var__main_screen)[2];
+				var__main_lbl.Top = (int)((scaleTop == null ? 0 : Double.Parse(scaleTop==""?"0":scaleTop, cul)) * (var__main_top == "" ? 0 : Double.Parse(var__main_top, cul)));
+				string scaleWidth;
+				scaleWidth = ((string[])var__main_screen)[1];
+				var__main_lbl.Width = (int)((scaleWidth == null ? 0 : Double.Parse(scaleWidth==""?"0":scaleWidth, cul)) * (var__main_width == "" ? 0 : Double.Parse(var__main_width, cul)));
+				string scaleHeight;
+				scaleHeight = ((string[])var__main_screen)[2];
+				var__main_lbl.Height = (int)((scaleHeight == null ? 0 : Double.Parse(scaleHeight==""?"0":scaleHeight, cul)) * (var__main_height == "" ? 0 : Double.Parse(var__main_height, cul)));
 				var__main_lbl.Text = var__main_text;
 				// The same background colour is used for every runtime label, check box and image
 				// button.
@@ -89,10 +89,10 @@ namespace Dbasic {
 		private string __main_cbxhodotv_gotfocus() {
 			// Only when criterion [1,1] is "0" does focusing this box switch the states. Any other
 			// value, including null, leaves them as they are.
-			string f;
+			string state;
 			try {
-				f = ((string[,])var__main_kriteria)[1,1];
-				if (LCompareEqual(f == null ? "" : f,"0")){
+				state = ((string[,])var__main_kriteria)[1,1];
+				if (LCompareEqual(state == null ? "" : state,"0")){
 					__main_zmenstav("0","0");
 					__main_zmenstav("1","1");
 				}
@@ -110,28 +110,28 @@ namespace Dbasic {
 			// after the control is in the table.
 			try {
 				string var__main_thisParent = Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
-				Dbasic.EnhancedControls.CEnhancedCheckBox var__main_LCHECKBOX1 = new Dbasic.EnhancedControls.CEnhancedCheckBox(this);
-				var__main_LCHECKBOX1.name = "_"+Other.FixRuntimeControlName(var__main_name,"main").ToLower(cul);
-				string a;
-				a = ((string[])var__main_screen)[1];
-				var__main_LCHECKBOX1.Left = (int)((a == null ? 0 : Double.Parse(a==""?"0":a, cul)) * (var__main_left == "" ? 0 : Double.Parse(var__main_left, cul)));
-				string b;
-				b = ((string[])var__main_screen)[2];
-				var__main_LCHECKBOX1.Top = (int)((b == null ? 0 : Double.Parse(b==""?"0":b, cul)) * (var__main_top == "" ? 0 : Double.Parse(var__main_top, cul)));
-				string c;
-				c = ((string[])var__main_screen)[1];
-				var__main_LCHECKBOX1.Width = (int)((c == null ? 0 : Double.Parse(c==""?"0":c, cul)) * (var__main_width == "" ? 0 : Double.Parse(var__main_width, cul)));
-				string d;
-				d = ((string[])var__main_screen)[2];
-				var__main_LCHECKBOX1.Height = (int)((d == null ? 0 : Double.Parse(d==""?"0":d, cul)) * (var__main_height == "" ? 0 : Double.Parse(var__main_height, cul)));
-				var__main_LCHECKBOX1.Text = var__main_text;
-				var__main_LCHECKBOX1.BackColor = Color.FromArgb(-2830136);
-				var__main_LCHECKBOX1.ForeColor = System.Drawing.Color.Black;
-				((Control)htControls[(Object)"_"+var__main_thisParent]).Controls.Add((Control)var__main_LCHECKBOX1);
-				htControls.Remove((Object)var__main_LCHECKBOX1.name);
+				Dbasic.EnhancedControls.CEnhancedCheckBox var__main_checkBox = new Dbasic.EnhancedControls.CEnhancedCheckBox(this);
+				var__main_checkBox.name = "_"+Other.FixRuntimeControlName(var__main_name,"main").ToLower(cul);
+				string scaleLeft;
+				scaleLeft = ((string[])var__main_screen)[1];
+				var__main_checkBox.Left = (int)((scaleLeft == null ? 0 : Double.Parse(scaleLeft==""?"0":scaleLeft, cul)) * (var__main_left == "" ? 0 : Double.Parse(var__main_left, cul)));
+				string scaleTop;
+				scaleTop = ((string[])var__main_screen)[2];
+				var__main_checkBox.Top = (int)((scaleTop == null ? 0 : Double.Parse(scaleTop==""?"0":scaleTop, cul)) * (var__main_top == "" ? 0 : Double.Parse(var__main_top, cul)));
+				string scaleWidth;
+				scaleWidth = ((string[])var__main_screen)[1];
+				var__main_checkBox.Width = (int)((scaleWidth == null ? 0 : Double.Parse(scaleWidth==""?"0":scaleWidth, cul)) * (var__main_width == "" ? 0 : Double.Parse(var__main_width, cul)));
+				string scaleHeight;
+				scaleHeight = ((string[])var__main_screen)[2];
+				var__main_checkBox.Height = (int)((scaleHeight == null ? 0 : Double.Parse(scaleHeight==""?"0":scaleHeight, cul)) * (var__main_height == "" ? 0 : Double.Parse(var__main_height, cul)));
+				var__main_checkBox.Text = var__main_text;
+				var__main_checkBox.BackColor = Color.FromArgb(-2830136);
+				var__main_checkBox.ForeColor = System.Drawing.Color.Black;
+				((Control)htControls["_"+var__main_thisParent]).Controls.Add(var__main_checkBox);
+				htControls.Remove(var__main_checkBox.name);
 				// Remove before Add keeps a repeated call from throwing on a duplicate key.
-				htControls.Add((Object)var__main_LCHECKBOX1.name, (Object)var__main_LCHECKBOX1);
-				var__main_LCHECKBOX1.AddEvents();
+				htControls.Add(var__main_checkBox.name, var__main_checkBox);
+				var__main_checkBox.AddEvents();
 				return "";
 			} catch (Exception ex) {
 				ShowError(ex, "__main_saddcheckbox");
@@ -159,18 +159,18 @@ namespace Dbasic {
 				string var__main_thisParent = Other.FixRuntimeControlName(var__main_parent,"main").ToLower(cul);
 				Dbasic.EnhancedControls.CEnhancedImageButton var__main_imageButton = new Dbasic.EnhancedControls.CEnhancedImageButton(this);
 				var__main_imageButton.name = "_"+Other.FixRuntimeControlName(var__main_name,"main").ToLower(cul);
-				string c;
-				c = ((string[])var__main_screen)[1];
-				var__main_imageButton.Left = (int)((c == null ? 0 : Double.Parse(c==""?"0":c, cul)) * (var__main_left == "" ? 0 : Double.Parse(var__main_left, cul)));
-				string a;
-				a = ((string[])var__main_screen)[2];
-				var__main_imageButton.Top = (int)((a == null ? 0 : Double.Parse(a==""?"0":a, cul)) * (var__main_top == "" ? 0 : Double.Parse(var__main_top, cul)));
-				string b;
-				b = ((string[])var__main_screen)[1];
-				var__main_imageButton.Width = (int)((b == null ? 0 : Double.Parse(b==""?"0":b, cul)) * (var__main_width == "" ? 0 : Double.Parse(var__main_width, cul)));
-				string d;
-				d = ((string[])var__main_screen)[2];
-				var__main_imageButton.Height = (int)((d == null ? 0 : Double.Parse(d==""?"0":d, cul)) * (var__main_height == "" ? 0 : Double.Parse(var__main_height, cul)));
+				string scaleLeft;
+				scaleLeft = ((string[])var__main_screen)[1];
+				var__main_imageButton.Left = (int)((scaleLeft == null ? 0 : Double.Parse(scaleLeft==""?"0":scaleLeft, cul)) * (var__main_left == "" ? 0 : Double.Parse(var__main_left, cul)));
+				string scaleTop;
+				scaleTop = ((string[])var__main_screen)[2];
+				var__main_imageButton.Top = (int)((scaleTop == null ? 0 : Double.Parse(scaleTop==""?"0":scaleTop, cul)) * (var__main_top == "" ? 0 : Double.Parse(var__main_top, cul)));
+				string scaleWidth;
+				scaleWidth = ((string[])var__main_screen)[1];
+				var__main_imageButton.Width = (int)((scaleWidth == null ? 0 : Double.Parse(scaleWidth==""?"0":scaleWidth, cul)) * (var__main_width == "" ? 0 : Double.Parse(var__main_width, cul)));
+				string scaleHeight;
+				scaleHeight = ((string[])var__main_screen)[2];
+				var__main_imageButton.Height = (int)((scaleHeight == null ? 0 : Double.Parse(scaleHeight==""?"0":scaleHeight, cul)) * (var__main_height == "" ? 0 : Double.Parse(var__main_height, cul)));
 				var__main_imageButton.Text = var__main_text;
 				var__main_imageButton.BackColor = Color.FromArgb(-2830136);
 				var__main_imageButton.ForeColor = System.Drawing.Color.Black;
@@ -212,8 +212,7 @@ namespace Dbasic {
 			// Each argument equal to "--" sets one bit: txt1=1, txt2=2, txt3=4, txt4=8. The sum
 			// picks how the times are compacted before they are split.
 			string var__main_kod = "";
-			string var__main_kodouto;
-			string var__main_LFORCOUNTER2;
+			string var__main_encoded;
 			try {
 				// The code is kept as a string holding a whole number. With cul, a value such as
 				// 3.0 prints as "3", so it matches the case labels.
@@ -230,11 +229,10 @@ namespace Dbasic {
 				if (LCompareEqual(var__main_txt4,"--")) {
 					var__main_kod = (Double.Parse(var__main_kod==""?"0":var__main_kod, cul) + 8).ToString(cul);
 				}
-				var__main_LFORCOUNTER2 = var__main_kod;
-				switch(var__main_LFORCOUNTER2) {
+				switch(var__main_kod) {
 					// No empty field, so all four times are passed and "4" is given.
 					case "0": {
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"4");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"4");
 						break;
 					}
 					// In every two-time case the two filled values are shifted into txt1 and txt2,
@@ -245,7 +243,7 @@ namespace Dbasic {
 						var__main_txt2 = var__main_txt4;
 						var__main_txt3 = "--";
 						var__main_txt4 = "--";
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
 						break;
 					}
 					// txt1 and txt3 are empty, so txt2 and txt4 are moved into the first two
@@ -254,14 +252,14 @@ namespace Dbasic {
 						var__main_txt1 = var__main_txt2;
 						var__main_txt2 = var__main_txt4;
 						var__main_txt4 = "--";
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
 						break;
 					}
 					// txt2 and txt3 are empty, so txt4 moves into the second slot.
 					case "6": {
 						var__main_txt2 = var__main_txt4;
 						var__main_txt4 = "--";
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
 						break;
 					}
 					// txt1 and txt4 are empty, so txt2 and txt3 move up.
@@ -269,33 +267,33 @@ namespace Dbasic {
 						var__main_txt1 = var__main_txt2;
 						var__main_txt2 = var__main_txt3;
 						var__main_txt3 = "--";
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
 						break;
 					}
 					// txt2 and txt4 are empty, so txt3 moves into the second slot.
 					case "10": {
 						var__main_txt2 = var__main_txt3;
 						var__main_txt3 = "--";
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
 						break;
 					}
 					// txt3 and txt4 are empty, so the first two are already in place.
 					case "12": {
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"2");
 						break;
 					}
 					case "": {
-						var__main_kodouto = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"4");
+						var__main_encoded = __main_rozlozcas(var__main_txt1,var__main_txt2,var__main_txt3,var__main_txt4,"4");
 						break;
 					}
 					// Any other mix of empty fields, such as one, three or all four, returns the
 					// fixed marker "Z0Z0" and does not call __main_rozlozcas.
 					default: {
-						var__main_kodouto = "Z0Z0";
+						var__main_encoded = "Z0Z0";
 						break;
 					}
 				}
-				return var__main_kodouto;
+				return var__main_encoded;
 			} catch (Exception ex) {
 				ShowError(ex, "__main_kode");
 				return "";
@@ -330,14 +328,14 @@ namespace Dbasic {
 		// Subroutine __main_napln_detail
 		//---------------------------------------------------------------
 		private string __main_napln_detail(string var__main_hodnota) {
-			string var__main_u6 = "";
-			string var__main_d6 = "";
+			string var__main_day = "";
+			string var__main_slot = "";
 			string var__main_index = "";
-			string var__main_xx = "";
+			string var__main_lastSlot = "";
 			string var__main_casotext = "";
 			string[] __var__main_casotext;
-			double var__main_LFORCOUNTER1;
-			double var__main_LFORCOUNTER2;
+			double var__main_lastDay;
+			double var__main_dayCounter;
 			try {
 				// Fills the detail view for one shop. It also rebuilds smstextfull, which always
 				// starts with ";" followed by one "day:times " part per weekday.
@@ -345,29 +343,29 @@ namespace Dbasic {
 				var__main_smstext = "";
 				var__main_smstextfull = ";";
 				var__main_smstext = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Nazov", Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true);
-				var__main_u6 = "0";
-				// Seven passes, u6 = 0 to 6 inclusive. Day u6 is read from grid column 2 + u6, so
+				var__main_day = "0";
+				// Seven passes, day 0 to 6 inclusive. Each day is read from grid column 2 + day, so
 				// the seven day columns must directly follow the first two.
-				var__main_LFORCOUNTER1 = 6;
-				var__main_LFORCOUNTER2 = Double.Parse(var__main_u6, cul);
-				for (; var__main_LFORCOUNTER2 <= var__main_LFORCOUNTER1; var__main_u6 = (++var__main_LFORCOUNTER2).ToString(cul))
+				var__main_lastDay = 6;
+				var__main_dayCounter = Double.Parse(var__main_day, cul);
+				for (; var__main_dayCounter <= var__main_lastDay; var__main_day = (++var__main_dayCounter).ToString(cul))
 				{
 					// __main_dekodujcasy fills casy for this day. The four boxes and the message
 					// text below read casy afterward, so this call must come first.
-					__main_dekodujcasy((string)((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).TableStyles[0].GridColumnStyles[Convert.ToInt32(2 + (var__main_u6 == "" ? 0 : Double.Parse(var__main_u6, cul)))].MappingName, Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true));
-					((Dbasic.EnhancedControls.CEnhancedTextBox)htControls[(Object)"_"+Other.FixRuntimeControlName("txbotvd"+var__main_u6,"main").ToLower(cul)]).Text = ((string[])var__main_dni)[Convert.ToInt32((var__main_u6 == "" ? 0 : Double.Parse(var__main_u6, cul)))];
-					var__main_d6 = "0";
-					var__main_xx = "3";
-					// d6 runs 0 to 3 and fills the four time boxes txbotv<day>0 to txbotv<day>3.
-					for (; Double.Parse(var__main_d6, cul) <= Double.Parse(var__main_xx==""?"0":var__main_xx, cul); var__main_d6 = (Double.Parse((var__main_d6==""?"0":var__main_d6), cul) + 1).ToString(cul))
+					__main_dekodujcasy((string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).TableStyles[0].GridColumnStyles[Convert.ToInt32(2 + (var__main_day == "" ? 0 : Double.Parse(var__main_day, cul)))].MappingName, Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true));
+					((Dbasic.EnhancedControls.CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbotvd"+var__main_day,"main").ToLower(cul)]).Text = ((string[])var__main_dni)[Convert.ToInt32((var__main_day == "" ? 0 : Double.Parse(var__main_day, cul)))];
+					var__main_slot = "0";
+					var__main_lastSlot = "3";
+					// slot runs 0 to 3 and fills the four time boxes txbotv<day>0 to txbotv<day>3.
+					for (; Double.Parse(var__main_slot, cul) <= Double.Parse(var__main_lastSlot==""?"0":var__main_lastSlot, cul); var__main_slot = (Double.Parse((var__main_slot==""?"0":var__main_slot), cul) + 1).ToString(cul))
 					{
-						((Dbasic.EnhancedControls.CEnhancedTextBox)htControls[(Object)"_"+Other.FixRuntimeControlName("txbotv"+var__main_u6+var__main_d6,"main").ToLower(cul)]).Text = ((string[])var__main_casy)[Convert.ToInt32((var__main_d6 == "" ? 0 : Double.Parse(var__main_d6, cul)))];
+						((Dbasic.EnhancedControls.CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbotv"+var__main_day+var__main_slot,"main").ToLower(cul)]).Text = ((string[])var__main_casy)[Convert.ToInt32((var__main_slot == "" ? 0 : Double.Parse(var__main_slot, cul)))];
 					}
 					// When the third time is "--", only the first interval is written, as
 					// "day:t0-t1". Otherwise all four values are joined as "day:t0-t1-t2-t3".
 					if (!LCompareEqual(((string[])var__main_casy)[2] ?? "","--")) {
 						__var__main_casotext = new string[9];
-						__var__main_casotext[0] = ((string[])var__main_dni)[Convert.ToInt32((var__main_u6 == "" ? 0 : Double.Parse(var__main_u6, cul)))];
+						__var__main_casotext[0] = ((string[])var__main_dni)[Convert.ToInt32((var__main_day == "" ? 0 : Double.Parse(var__main_day, cul)))];
 						__var__main_casotext[1] = ":";
 						__var__main_casotext[2] = ((string[])var__main_casy)[0];
 						__var__main_casotext[3] = "-";
@@ -379,7 +377,7 @@ namespace Dbasic {
 						var__main_casotext = String.Concat(__var__main_casotext);
 					}else {
 						__var__main_casotext = new string[5];
-						__var__main_casotext[0] = ((string[])var__main_dni)[Convert.ToInt32((var__main_u6 == "" ? 0 : Double.Parse(var__main_u6, cul)))];
+						__var__main_casotext[0] = ((string[])var__main_dni)[Convert.ToInt32((var__main_day == "" ? 0 : Double.Parse(var__main_day, cul)))];
 						__var__main_casotext[1] = ":";
 						__var__main_casotext[2] = ((string[])var__main_casy)[0];
 						__var__main_casotext[3] = "-";
@@ -394,11 +392,11 @@ namespace Dbasic {
 				__main_pridajtxt(((IText)htControls[(Object)"__main_txbadresa"]).Text);
 				((IText)htControls[(Object)"__main_txbtelefon"]).Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Telefon", Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true);
 				__main_pridajtxt(((IText)htControls[(Object)"__main_txbtelefon"]).Text);
-				var__main_u6 = __main_dajindext((string)((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Typ", Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true));
+				var__main_day = __main_dajindext((string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Typ", Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true));
 				// A category found in the list box shows that entry's text. An index of -1 shows
 				// the raw Typ value instead.
-				if ((var__main_u6 == "" ? 0 : Double.Parse(var__main_u6, cul)) > -1) {
-					((IText)htControls[(Object)"__main_txbtypt"]).Text = ((object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls[(Object)"_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[Convert.ToInt32((var__main_u6 == "" ? 0 : Double.Parse(var__main_u6, cul)))]).ToString();
+				if ((var__main_day == "" ? 0 : Double.Parse(var__main_day, cul)) > -1) {
+					((IText)htControls["__main_txbtypt"]).Text = ((object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["_"+Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[Convert.ToInt32((var__main_day == "" ? 0 : Double.Parse(var__main_day, cul)))]).ToString();
 				}else {
 					((IText)htControls[(Object)"__main_txbtypt"]).Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls[(Object)"_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).GetCell("Typ", Convert.ToInt32((var__main_index == "" ? 0 : Double.Parse(var__main_index, cul))), true);
 				}
@@ -460,10 +458,10 @@ namespace Dbasic {
 		//---------------------------------------------------------------
 		private string __main_cbxden_gotfocus() {
 			// Same rule as __main_cbxhodotv_gotfocus, but row 2 of the criteria is tested.
-			string f;
+			string state;
 			try {
-				f = ((string[,])var__main_kriteria)[2,1];
-				if (LCompareEqual(f == null ? "" : f,"0")){
+				state = ((string[,])var__main_kriteria)[2,1];
+				if (LCompareEqual(state == null ? "" : state,"0")){
 					__main_zmenstav("0","0");
 					__main_zmenstav("2","1");
 				}
@@ -477,20 +475,20 @@ namespace Dbasic {
 		// Subroutine __main_btnvloz_click
 		//---------------------------------------------------------------
 		private string __main_btnvloz_click() {
-			string var__main_ret1 = "";
-			string var__main_ret2 = "";
+			string var__main_minute = "";
+			string var__main_time = "";
 			try {
 				// An hour of "--" is written as is. A missing minute becomes "00", so hour "8"
 				// with minute "--" gives "8:00".
-				var__main_ret2 = __main_cbxvalue("cbxhod");
-				var__main_ret1 = __main_cbxvalue("cbxmin");
-				if (!LCompareEqual(var__main_ret2,"--")) {
-					if (LCompareEqual(var__main_ret1,"--")) {
-						var__main_ret1 = "00";
+				var__main_time = __main_cbxvalue("cbxhod");
+				var__main_minute = __main_cbxvalue("cbxmin");
+				if (!LCompareEqual(var__main_time,"--")) {
+					if (LCompareEqual(var__main_minute,"--")) {
+						var__main_minute = "00";
 					}
-					var__main_ret2 = var__main_ret2 + ":" + var__main_ret1;
+					var__main_time = var__main_time + ":" + var__main_minute;
 				}
-				((Dbasic.EnhancedControls.CEnhancedTextBox)htControls[(Object)"_"+Other.FixRuntimeControlName("txbnew"+var__main_riadok+var__main_stlpec,"main").ToLower(cul)]).Text = var__main_ret2;
+				((Dbasic.EnhancedControls.CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbnew"+var__main_riadok+var__main_stlpec,"main").ToLower(cul)]).Text = var__main_time;
 				return "";
 			} catch (Exception ex) {
 				ShowError(ex, "__main_btnvloz_click");
@@ -501,7 +499,7 @@ namespace Dbasic {
 		// Subroutine __main_btnimport_click
 		//---------------------------------------------------------------
 		private string __main_btnimport_click() {
-			string var__main_aktfold = null;
+			string var__main_message = null;
 			try {
 				__main_diaotvor.Filter = ((string[])var__main_txt_popis)[42] + "|*.csv";
 				// Any result but Cancel goes ahead with the import.
@@ -512,12 +510,12 @@ namespace Dbasic {
 					// The copied file is checked before the message is shown and the form closes.
 					__main_over_spravnost("shops.csv");
 					// A null text [56] is replaced by an empty string before the message is built.
-					if ((var__main_aktfold = ((string[])var__main_txt_popis)[56])!=null) {
-						var__main_aktfold = ((string[])var__main_txt_popis)[56];
+					if ((var__main_message = ((string[])var__main_txt_popis)[56])!=null) {
+						var__main_message = ((string[])var__main_txt_popis)[56];
 					}else {
-						var__main_aktfold = "";
+						var__main_message = "";
 					}
-					MessageBox.Show(var__main_aktfold + "\r\n" + ((string[])var__main_txt_popis)[57], "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+					MessageBox.Show(var__main_message + "\r\n" + ((string[])var__main_txt_popis)[57], "WMM Shops", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					__main_frmshops.close();
 				}
 				return "";
