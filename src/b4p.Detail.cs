@@ -19,23 +19,23 @@ namespace Dbasic {
     /// </summary>
     string __main_saddimage (string var__main_parent, string var__main_name, string var__main_left, string var__main_top, string var__main_width, string var__main_height, string var__main_mode
  ) {
-  string a = "";
-  string b = "";
-  string c = "";
-  string d = "";
+  string scaleWidth = "";
+  string scaleHeight = "";
+  string scaleTop = "";
+  string scaleLeft = "";
   try {
     string parent = Other.FixRuntimeControlName(var__main_parent, "main").ToLower(cul);
     {
 CEnhancedImage enhancedimage1 = new CEnhancedImage(this);
 enhancedimage1.name = "_"+Other.FixRuntimeControlName(var__main_name, "main").ToLower(cul);
 ((Control) enhancedimage1)
- .Left = (int) (( ((d = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(d == "" ? "0" : d, cul)))*( (var__main_left == "" ? 0 : double.Parse(var__main_left, cul))));
+ .Left = (int) (( ((scaleLeft = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(scaleLeft == "" ? "0" : scaleLeft, cul)))*( (var__main_left == "" ? 0 : double.Parse(var__main_left, cul))));
 ((Control) enhancedimage1)
- .Top = (int) (( ((c = ((string[])(var__main_screen))[2]) == null ? 0 : double.Parse(c == "" ? "0" : c, cul)))*( (var__main_top == "" ? 0 : double.Parse(var__main_top, cul))));
+ .Top = (int) (( ((scaleTop = ((string[])(var__main_screen))[2]) == null ? 0 : double.Parse(scaleTop == "" ? "0" : scaleTop, cul)))*( (var__main_top == "" ? 0 : double.Parse(var__main_top, cul))));
 ((Control) enhancedimage1)
- .Width = (int) (( ((a = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(a == "" ? "0" : a, cul)))*( (var__main_width == "" ? 0 : double.Parse(var__main_width, cul))));
+ .Width = (int) (( ((scaleWidth = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(scaleWidth == "" ? "0" : scaleWidth, cul)))*( (var__main_width == "" ? 0 : double.Parse(var__main_width, cul))));
 ((Control) enhancedimage1)
- .Height = (int) (( ((b = ((string[])(var__main_screen))[2]) == null ? 0 : double.Parse(b == "" ? "0" : b, cul)))*( (var__main_height == "" ? 0 : double.Parse(var__main_height, cul))));
+ .Height = (int) (( ((scaleHeight = ((string[])(var__main_screen))[2]) == null ? 0 : double.Parse(scaleHeight == "" ? "0" : scaleHeight, cul)))*( (var__main_height == "" ? 0 : double.Parse(var__main_height, cul))));
 ((Control) enhancedimage1)
  .BackColor = Color.Beige;
 ((Control) enhancedimage1)
@@ -195,33 +195,33 @@ if (__main_dialogobject != null) {
   }
     }
     string __main_dlzkasms () {
-  string a = "";
-  string b = "";
-  string c = "";
-  string d = "";
+  string length = "";
+  string partSize = "";
+  string infoText = "";
+  string parts = "";
   try {
-    a =  ((Control) htControls["_"+Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)])
+    length =  ((Control) htControls["_"+Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)])
  .Text.Length.ToString(cul);
     // A text longer than 160 characters is split, and each part then carries only 157 characters,
     // so the divisor drops from 160 to 157.
-    if ( (a == "" ? 0 : double.Parse(a, cul))> 160) {
-  b = "157";
+    if ( (length == "" ? 0 : double.Parse(length, cul))> 160) {
+  partSize = "157";
     }
     else {
-  b = "160";
+  partSize = "160";
     }
     // Parts count is length divided by the per-part size, rounded up below; a text of 200
     // characters uses 157 per part, so 200/157 = 1.27 becomes 2 parts, while 160 characters
     // exactly fit one part at 160.
-    d = ((((a) == "" ? 0 : double.Parse(a, cul)) / ((b) == "" ? 0 : double.Parse(b, 
+    parts = ((((length) == "" ? 0 : double.Parse(length, cul)) / ((partSize) == "" ? 0 : double.Parse(partSize, 
  cul)))).ToString(cul);
     // Rounds a fractional quotient up to the next whole part; an exact quotient such as 320/160 =
     // 2 is left as is, and an empty text gives 0 parts.
-    if ( (d == "" ? 0 : double.Parse(d, cul))> (Math.Floor((double)(d == "" ? 0 : Double.Parse(d, cul))) + 0)) {
-    d = (Math.Floor((double)(d == "" ? 0 : Double.Parse(d, cul))) + 1).ToString(cul);
+    if ( (parts == "" ? 0 : double.Parse(parts, cul))> (Math.Floor((double)(parts == "" ? 0 : Double.Parse(parts, cul))) + 0)) {
+    parts = (Math.Floor((double)(parts == "" ? 0 : Double.Parse(parts, cul))) + 1).ToString(cul);
     }
 ((Control) htControls["_"+Other.FixRuntimeControlName("lblsmsinfo", "main").ToLower(cul)])
- .Text = a + "(" + b + ") - " + d + " " + ((c = ((string[])(var__main_txt_popis))[51]) == null ? "" : c);
+ .Text = length + "(" + partSize + ") - " + parts + " " + ((infoText = ((string[])(var__main_txt_popis))[51]) == null ? "" : infoText);
     return "";
   }
   catch (Exception e) {
@@ -322,39 +322,39 @@ htStreams.Remove("_main_c1");
     /// right-hand mode puts them at 204 and 9.
     /// </summary>
     string __main_chxlava_click () {
-  string a = "";
-  string b = "";
-  string c = "";
-  string d = "";
-  string e = "";
-  string g = "";
-  string i = "";
+  string shopScaleRight = "";
+  string shopScaleLeft = "";
+  string navScaleRight = "";
+  string navScaleLeft = "";
+  string button = "";
+  string shopLeft = "";
+  string navLeft = "";
   try {
     var__main_lavaruka =  ((CEnhancedCheckBox) htControls["_"+Other.FixRuntimeControlName("chxlava", "main").ToLower(cul)])
  .Checked.ToString(cul).ToLower(cul);
     if ( var__main_lavaruka.ToLower(cul)== "true") {
-    i = ((( (d = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(d == "" ? "0" : d, cul)))* 9).ToString(cul);
-    g = ((( (b = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(b == "" ? "0" : b, cul)))* 39).ToString(cul);
+    navLeft = ((( (navScaleLeft = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(navScaleLeft == "" ? "0" : navScaleLeft, cul)))* 9).ToString(cul);
+    shopLeft = ((( (shopScaleLeft = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(shopScaleLeft == "" ? "0" : shopScaleLeft, cul)))* 39).ToString(cul);
     }
     else {
-    g = ((( (a = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(a == "" ? "0" : a, cul)))* 9).ToString(cul);
-    i = ((( (c = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(c == "" ? "0" : c, cul)))* 204).ToString(cul);
+    shopLeft = ((( (shopScaleRight = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(shopScaleRight == "" ? "0" : shopScaleRight, cul)))* 9).ToString(cul);
+    navLeft = ((( (navScaleRight = ((string[])(var__main_screen))[1]) == null ? 0 : double.Parse(navScaleRight == "" ? "0" : navScaleRight, cul)))* 204).ToString(cul);
     }
 ((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnprva", "main").ToLower(cul)])
- .Left = (int) (i == "" ? 0 : double.Parse(i, cul));
+ .Left = (int) (navLeft == "" ? 0 : double.Parse(navLeft, cul));
 ((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnhore", "main").ToLower(cul)])
- .Left = (int) (i == "" ? 0 : double.Parse(i, cul));
+ .Left = (int) (navLeft == "" ? 0 : double.Parse(navLeft, cul));
 ((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnsear", "main").ToLower(cul)])
- .Left = (int) (i == "" ? 0 : double.Parse(i, cul));
+ .Left = (int) (navLeft == "" ? 0 : double.Parse(navLeft, cul));
 ((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btndole", "main").ToLower(cul)])
- .Left = (int) (i == "" ? 0 : double.Parse(i, cul));
+ .Left = (int) (navLeft == "" ? 0 : double.Parse(navLeft, cul));
 ((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnposl", "main").ToLower(cul)])
- .Left = (int) (i == "" ? 0 : double.Parse(i, cul));
-    e = "0";
-    while (( e == "" ? 0 : double.Parse(e, cul))<= 7) {
-((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnobch" + e, "main").ToLower(cul)])
- .Left = (int) (g == "" ? 0 : double.Parse(g, cul));
-    e = ((e == "" ? 0 : double.Parse(e, cul)) + 1).ToString(cul);
+ .Left = (int) (navLeft == "" ? 0 : double.Parse(navLeft, cul));
+    button = "0";
+    while (( button == "" ? 0 : double.Parse(button, cul))<= 7) {
+((CEnhancedImageButton) htControls["_"+Other.FixRuntimeControlName("btnobch" + button, "main").ToLower(cul)])
+ .Left = (int) (shopLeft == "" ? 0 : double.Parse(shopLeft, cul));
+    button = ((button == "" ? 0 : double.Parse(button, cul)) + 1).ToString(cul);
     }
     return "";
   }

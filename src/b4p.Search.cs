@@ -14,13 +14,13 @@ namespace Dbasic
 		{
 			string var__main_datum = null;
 			string var__main_den = null;
-			string var__main_minu = null;
+			string var__main_criteriaSum = null;
 			string var__main_poradie = null;
-			string var__main_k02 = null;
-			string var__main_k03 = null;
-			string var__main_k05 = null;
-			string var__main_k05z = null;
-			string var__main_k08 = null;
+			string var__main_nowState = null;
+			string var__main_timeState = null;
+			string var__main_dayState = null;
+			string var__main_typeCode = null;
+			string var__main_typeState = null;
 			try
 			{
 				// Ticks are kept as a culture-invariant string because every local here is a
@@ -32,45 +32,45 @@ namespace Dbasic
 				// two can be compared as numbers. The weekday is taken from the full ticks first
 				// because this step drops the date.
 				var__main_datum = Other.DateTimeParse(new DateTime(((long) (double.Parse((var__main_datum == "") ? "0" : var__main_datum, cul)))).ToString(timeFormat, cul), timeFormat).ToString(cul);
-				// var__main_minu is a bit sum of the active criteria: 1 = open now, 2 = open at
+				// var__main_criteriaSum is a bit sum of the active criteria: 1 = open now, 2 = open at
 				// the chosen hour, 4 = chosen weekday, 8 = chosen category. For example, the
 				// chosen hour plus a weekday gives 2 + 4 = 6.
-				var__main_minu = "0";
-				var__main_k02 = ((string[,]) var__main_kriteria)[0, 1];
-			            if (LCompareEqual( ((var__main_k02 == null) ? "" : var__main_k02), "1"))
+				var__main_criteriaSum = "0";
+				var__main_nowState = ((string[,]) var__main_kriteria)[0, 1];
+			            if (LCompareEqual( ((var__main_nowState == null) ? "" : var__main_nowState), "1"))
 				{
-					var__main_minu = (((var__main_minu == "") ? 0 : double.Parse(var__main_minu, cul)) + 1).ToString(cul);
+					var__main_criteriaSum = (((var__main_criteriaSum == "") ? 0 : double.Parse(var__main_criteriaSum, cul)) + 1).ToString(cul);
 				}
-				var__main_k03 = ((string[,]) var__main_kriteria)[1, 1];
-			            if (LCompareEqual( ((var__main_k03 == null) ? "" : var__main_k03), "1"))
+				var__main_timeState = ((string[,]) var__main_kriteria)[1, 1];
+			            if (LCompareEqual( ((var__main_timeState == null) ? "" : var__main_timeState), "1"))
 				{
-					var__main_minu = (((var__main_minu == "") ? 0 : double.Parse(var__main_minu, cul)) + 2).ToString(cul);
+					var__main_criteriaSum = (((var__main_criteriaSum == "") ? 0 : double.Parse(var__main_criteriaSum, cul)) + 2).ToString(cul);
 					// The chosen hour replaces the current time, so when bits 1 and 2 are both
 					// set, the later value wins before matching.
 					var__main_datum = __main_cbxvalue("cbxhodotv") + ":" + __main_cbxvalue("cbxminotv");
 					var__main_datum = Other.DateTimeParse(((var__main_datum == null) ? "" : var__main_datum), timeFormat).ToString(cul);
 				}
-				var__main_k05 = ((string[,]) var__main_kriteria)[2, 1];
-			            if (LCompareEqual( ((var__main_k05 == null) ? "" : var__main_k05), "1"))
+				var__main_dayState = ((string[,]) var__main_kriteria)[2, 1];
+			            if (LCompareEqual( ((var__main_dayState == null) ? "" : var__main_dayState), "1"))
 				{
-					var__main_minu = (((var__main_minu == "") ? 0 : double.Parse(var__main_minu, cul)) + 4).ToString(cul);
+					var__main_criteriaSum = (((var__main_criteriaSum == "") ? 0 : double.Parse(var__main_criteriaSum, cul)) + 4).ToString(cul);
 					// The combo index takes the place of today's weekday and is used as an offset
 					// into the day columns. It must stay in the same order as those columns.
 					var__main_den = ((Dbasic.EnhancedControls.CEnhancedCombo) htControls["_" + Other.FixRuntimeControlName("cbxden" , "main").ToLower(cul)]).SelectedIndex.ToString(cul);
 				}
-				var__main_k05z = "";
-				var__main_k08 = ((string[,]) var__main_kriteria)[3, 1];
-			            if (LCompareEqual( ((var__main_k08 == null) ? "" : var__main_k08), "1"))
+				var__main_typeCode = "";
+				var__main_typeState = ((string[,]) var__main_kriteria)[3, 1];
+			            if (LCompareEqual( ((var__main_typeState == null) ? "" : var__main_typeState), "1"))
 				{
-					var__main_minu = (((var__main_minu == "") ? 0 : double.Parse(var__main_minu, cul)) + 8).ToString(cul);
+					var__main_criteriaSum = (((var__main_criteriaSum == "") ? 0 : double.Parse(var__main_criteriaSum, cul)) + 8).ToString(cul);
 					// Category entries have the form "X - name" (built in __main_nacitaj_kateg),
 					// so the first character is the code that is compared with the Typ column.
-					var__main_k05z = this.Other.SubString(__main_cbxvalue("cbxtyp"), 0, 1);
+					var__main_typeCode = this.Other.SubString(__main_cbxvalue("cbxtyp"), 0, 1);
 				}
 				((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).dataTable.Clear();
 				((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).dataTable.AcceptChanges();
 				var flag__switch1 = false;
-				string __val__switch1 = var__main_minu;
+				string __val__switch1 = var__main_criteriaSum;
 				while(!flag__switch1) {
 					// Only these sums are handled. 0, 3, 7, 11 and 15 reach the final else and
 					// leave tblhlavna empty. Sums 5 and 6 run the same time test, with
@@ -107,7 +107,7 @@ namespace Dbasic
 						for ( ; ((__stepvar6 > 0 && double.Parse(var__main_poradie, cul) <= __endvar6) || (__stepvar6 < 0 && double.Parse(var__main_poradie, cul) >= __endvar6)); var__main_poradie = (double.Parse(var__main_poradie, cul) + __stepvar6).ToString(cul))
 						{
 	                        if (((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell(((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int) (2 + ((var__main_den == "") ? 0 : double.Parse(var__main_den, cul)))].MappingName, (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)) != "Z0Z0"
-	                            && (__val__switch1 == "4" || RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_k05z) || LCompareEqual( ((string) var__main_k05z), "NA")))
+	                            && (__val__switch1 == "4" || RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_typeCode) || LCompareEqual( ((string) var__main_typeCode), "NA")))
 							{
 								((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).AddRow(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Nazov", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), ("true"));
 							}
@@ -121,7 +121,7 @@ namespace Dbasic
 						double __stepvar7 = 1;
 						for ( ; ((__stepvar7 > 0 && double.Parse(var__main_poradie, cul) <= __endvar7) || (__stepvar7 < 0 && double.Parse(var__main_poradie, cul) >= __endvar7)); var__main_poradie = (double.Parse(var__main_poradie, cul) + __stepvar7).ToString(cul))
 						{
-	                        if (RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_k05z) || LCompareEqual( ((string) var__main_k05z), "NA"))
+	                        if (RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_typeCode) || LCompareEqual( ((string) var__main_typeCode), "NA"))
 							{
 								((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblhlavna" , "main").ToLower(cul)]).AddRow(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Nazov", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), ("true"));
 							}
@@ -136,7 +136,7 @@ namespace Dbasic
 						for ( ; ((__stepvar8 > 0 && double.Parse(var__main_poradie, cul) <= __endvar8) || (__stepvar8 < 0 && double.Parse(var__main_poradie, cul) >= __endvar8)); var__main_poradie = (double.Parse(var__main_poradie, cul) + __stepvar8).ToString(cul))
 						{
 							__main_dekodujcasy((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell(((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int) (2 + ((var__main_den == "") ? 0 : double.Parse(var__main_den, cul)))].MappingName, (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true));
-	                        if (RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_k05z) || LCompareEqual( ((string) var__main_k05z), "NA"))
+	                        if (RCompareEqual(((string) ((Dbasic.EnhancedControls.CEnhancedTable) htControls["_" + Other.FixRuntimeControlName("tblzoznam" , "main").ToLower(cul)]).GetCell("Typ", (int) double.Parse(((var__main_poradie == "") ? "0" : var__main_poradie), cul), true)), var__main_typeCode) || LCompareEqual( ((string) var__main_typeCode), "NA"))
 							{
 	                            if ((Other.DateTimeParse((((string[]) var__main_casy)[1] ?? ""), timeFormat) >= ((var__main_datum == "") ? 0 : double.Parse(var__main_datum, cul))
 	                                 && Other.DateTimeParse((((string[]) var__main_casy)[0] ?? ""), timeFormat) <= ((var__main_datum == "") ? 0 : double.Parse(var__main_datum, cul)))
