@@ -189,7 +189,7 @@ __main_saddcheckbox(("panel4"), ("chxgsm"), ("9"), ("90"), ("222"), ("22"), ((va
 __main_saddimagebutton(("panel4"), ("btnnastav"), ("183"), ("200"), ("48"), ("48"), (""), ("false"), ("cstretchimage"));
 ((IImage)htControls["__main_btnnastav"]).MyBitmap = Other.GetBitmapFromString(((ArrayList)htControls["__main_iglzoznam"])[7]);
 __main_napln_jazyky();
-((ListControl)((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxjazyk", "main").ToLower(cul)])).SelectedIndex = (int)double.Parse((__main_dajindexj(var__main_jazyk_programu)), cul);
+((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxjazyk", "main").ToLower(cul)]).SelectedIndex = (int)double.Parse((__main_dajindexj(var__main_jazyk_programu)), cul);
 ((bool[])var__main_panel_vytvoreny)[4] = true;
 __main_saddbutton(("panel4"), ("btnexport"), ("9"), ("120"), ("222"), ("30"), ((var___pom3=((string[])var__main_txt_popis)[38])==null? "" : var___pom3) + (""));
 __main_saddbutton(("panel4"), ("btnimport"), ("9"), ("155"), ("222"), ("30"), ((var___pom4=((string[])var__main_txt_popis)[41])==null? "" : var___pom4) + (""));

@@ -74,7 +74,7 @@ namespace Dbasic
 					index = ((__main_i + 1)).ToString(cul);
 				}
 				if (((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).Items.Count > 0) {
-					((ListControl)(CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).SelectedIndex = 0;
+					((CEnhancedCombo)htControls["_" + Other.FixRuntimeControlName("cbxtypt", "main").ToLower(cul)]).SelectedIndex = 0;
 				}
 				// Seven rows, 0..6, one per weekday. text carries the row number as a string, the
 				// same way index does for the inner counter.
@@ -85,7 +85,7 @@ namespace Dbasic
 					// time pickers at 240. The caption comes from var__main_dni[row], which
 					// therefore needs at least 7 entries.
 					__main_saddtextbox("panel1", "txbnewd" + text, "9", (110 + 17 * (text == "" ? 0 : Double.Parse(text, cul))).ToString(cul), "34", "19", ((string[])var__main_dni)[(int)(text == "" ? 0 : Double.Parse(text, cul))] ?? "");
-					((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font = new Font(((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font.Name, 7, ((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font.Style);
+					((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font = new Font(((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font.Name, 7, ((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnewd" + text, "main").ToLower(cul)]).Font.Style);
 					AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnewd" + text, "main"), "keypress", "_" + Other.FixRuntimeControlName("txb_KeyPress", "main"));
 					AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnewd" + text, "main"), "gotfocus", "_" + Other.FixRuntimeControlName("txb_GotFocus3", "main"));
 					// The inner counter is reset to "0" for every row. Without the reset, the
@@ -98,7 +98,7 @@ namespace Dbasic
 						// phone boxes (85+146). Names join row and column, e.g. row 2, column 3
 						// gives "txbnew23". Each box starts as "--".
 						__main_saddtextbox("panel1", "txbnew" + text + index, (43 + 47 * (index == "" ? 0 : Double.Parse(index, cul))).ToString(cul), (110 + 17 * (text == "" ? 0 : Double.Parse(text, cul))).ToString(cul), "47", "19", "--");
-						((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font = new Font(((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font.Name, 7, ((Control)(CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font.Style);
+						((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font = new Font(((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font.Name, 7, ((CEnhancedTextBox)htControls["_" + Other.FixRuntimeControlName("txbnew" + text + index, "main").ToLower(cul)]).Font.Style);
 						AddRuntimeEvent("_" + Other.FixRuntimeControlName("txbnew" + text + index, "main"), "keypress", "_" + Other.FixRuntimeControlName("txb_KeyPress", "main"));
 						// Time boxes use txb_GotFocus2, while the day captions use txb_GotFocus3.
 						// Both share txb_KeyPress.

@@ -552,7 +552,7 @@ namespace Dbasic
 					// The old entry is removed first because htControls.Add throws on a duplicate
 					// key.
 					htControls.Remove("__main_telefon");
-						__main_telefon = new Phone.Phone((System.Windows.Forms.Form)((object) ((System.Windows.Forms.Form) CEnhancedObject.GetControlStringOrRef("main" , "frmshops"))));
+						__main_telefon = new Phone.Phone((System.Windows.Forms.Form) CEnhancedObject.GetControlStringOrRef("main" , "frmshops"));
 							htControls.Add("__main_telefon", __main_telefon);
 							if (!CEnhancedObject.htShemotAzamim.Contains(__main_telefon))
 							{

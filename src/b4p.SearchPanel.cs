@@ -118,7 +118,7 @@ index = "0";
 typeEnd = ((CEnhancedListBox)htControls["_"+Dbasic.Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items.Count-1D;
 typeCounter=double.Parse(index,cul);
 while (typeCounter <= typeEnd) {
-((CEnhancedCombo)htControls["_"+Dbasic.Other.FixRuntimeControlName("cbxtyp","main").ToLower(cul)]).Items.Add((object)((object)((CEnhancedListBox)htControls["_"+Dbasic.Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[(int)(index==""?0D:double.Parse(index,cul))]).ToString());
+((CEnhancedCombo)htControls["_"+Dbasic.Other.FixRuntimeControlName("cbxtyp","main").ToLower(cul)]).Items.Add(((CEnhancedListBox)htControls["_"+Dbasic.Other.FixRuntimeControlName("lbxkateg","main").ToLower(cul)]).Items[(int)(index==""?0D:double.Parse(index,cul))].ToString());
 double _inlforend2=(typeCounter=typeCounter+1D);
 index=_inlforend2.ToString(cul);
 }

@@ -149,14 +149,14 @@ namespace Dbasic
 					// The panel is switched first because prepni creates panel 6 on first use, and
 					// the controls set below exist only after that.
 					__main_prepni("6") ;
-					((System.Windows.Forms.Control) ((Dbasic.EnhancedControls.CEnhancedCombo) (htControls["_" + Dbasic.Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)]))).Enabled = false ;
+					((Dbasic.EnhancedControls.CEnhancedCombo) (htControls["_" + Dbasic.Other.FixRuntimeControlName("cbxsmscisla", "main").ToLower(cul)])).Enabled = false ;
 					((Dbasic.EnhancedControls.CEnhancedImageButton) (htControls["_" + Dbasic.Other.FixRuntimeControlName("btnsmssend", "main").ToLower(cul)])).Enabled = false ;
 					((Dbasic.EnhancedControls.CEnhancedCheckBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("chxkomplet", "main").ToLower(cul)])).Checked = false ;
 					// Both the short and the full message are normalised before the short one is
 					// shown, and dlzkasms then works on the text already in the box.
 					var__main_smstext = __main_upravsms(var__main_smstext) ;
 					var__main_smstextfull = __main_upravsms(var__main_smstextfull) ;
-					((System.Windows.Forms.Control) ((Dbasic.EnhancedControls.CEnhancedTextBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)]))).Text = var__main_smstext ;
+					((Dbasic.EnhancedControls.CEnhancedTextBox) (htControls["_" + Dbasic.Other.FixRuntimeControlName("txbsmstext", "main").ToLower(cul)])).Text = var__main_smstext ;
 					__main_dlzkasms() ;
 				}
 				functionReturnValue = "" ;

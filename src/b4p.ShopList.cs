@@ -172,8 +172,8 @@ private string __main_btnnastav_click()
  __main_napln_kateg();
  __main_napln_typ();
  __main_spat_na_hlavnu();
- ((Control)((CEnhancedTextBox)htControls[(object)("_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul))])).Visible=false;//sipka
- ((ListControl)((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))])).SelectedIndex=(int)(((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))]).Items.Count-1);
+ ((CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Visible=false;//sipka
+ ((CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex=(int)(((CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count-1);
  return "";}
 catch(Exception ex){ShowError(ex,"__main_btnnastav_click");return "";}finally{}}
 private string __main_saddlistbox(string var__main_parent,string var__main_name,string var__main_left,string var__main_top,string var__main_width,string var__main_height)
@@ -194,8 +194,8 @@ catch(Exception ex){ShowError(ex,"__main_saddlistbox");return "";}finally{}}
 private string __main_btnzrus_click()
 { try
  { __main_spat_na_hlavnu();
- ((Control)((CEnhancedTextBox)htControls[(object)("_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul))])).Visible=false;//sipka
- ((ListControl)((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))])).SelectedIndex=(int)(((CEnhancedCombo)htControls[(object)("_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul))]).Items.Count-1);
+ ((CEnhancedTextBox)htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Visible=false;//sipka
+ ((CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex=(int)(((CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count-1);
  return "";}
 catch(Exception ex){ShowError(ex,"__main_btnzrus_click");return "";}finally{}}
 }

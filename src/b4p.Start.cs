@@ -127,14 +127,14 @@ while (bitmapCounter <= lastBitmap) {
 ((ArrayList)this.htControls["__main_iglzoznam"]).Add(Other.GetBitmapFromString((fileName = ((String[])this.var__main_subory)[(int)((index == "" ? 0 : double.Parse(index,cul)) + 3)]) == null ? "" : fileName));
 double next=bitmapCounter = bitmapCounter + 1;index = next.ToString(cul);}
 ((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"]).MyBitmap = Other.GetBitmapFromString(((ArrayList)this.htControls["__main_iglzoznam"])[0]);
-((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).BringToFront();
-((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Visible = true;
-((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Refresh();
+((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"]).BringToFront();
+((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"]).Visible = true;
+((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"]).Refresh();
 // This shop table stays hidden and disabled; it only holds rows, with one column per weekday
 // between the type and phone columns.
 this.__main_saddtable("frmshops","tblzoznam","0","0","240","270");
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)])).Visible = false;
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)])).Enabled = false;
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).Visible = false;
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).Enabled = false;
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).ColumnHeadersVisible = true;
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Nazov",0,false);
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblzoznam","main").ToLower(cul)]).AddCol(typeof(String),"Typ",0,false);
@@ -184,13 +184,13 @@ this.var__main_zmena_kat = "false";
 this.var__main_aktualny = "0";
 this.__main_nacitajzoznam();
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).ColumnHeadersVisible = false;
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)])).Enabled = false;
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).Enabled = false;
 var__main_prvy = "true";
 this.__main_spat_na_hlavnu();
-((Control)((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)])).Visible = false;
+((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Visible = false;
 ((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex = (int)(((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count - 1);
 this.__main_nastavpozadie();
-((Control)((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"])).Visible = false;
+((Dbasic.EnhancedControls.CEnhancedImage)this.htControls["__main_imgsplash"]).Visible = false;
 // Restores the normal cursor.
 Cursor.Current = Cursors.Default;
 } else {
@@ -245,13 +245,13 @@ table.Height = 0;
 this.htControls.Remove(table.name);
 this.htControls.Add(table.name,table);
 table.AddEvents();
-((Control)((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)])).Visible = false;
+((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).Visible = false;
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).AddCol(typeof(System.String),"Meno",10,false);
 ((Dbasic.EnhancedControls.CEnhancedTable)this.htControls["_"+Other.FixRuntimeControlName("tblhlavna","main").ToLower(cul)]).AddCol(typeof(System.String),"Stav",10,false);
-this.__main_saddlabel("panel5","lbltovar","9","237","85","18",((labelText = ((String[])this.var__main_txt_popis)[(int)(39)]) == null?"":labelText));
+this.__main_saddlabel("panel5","lbltovar","9","237","85","18",((labelText = ((String[])this.var__main_txt_popis)[39]) == null?"":labelText));
 this.__main_saddcombobox("panel5","cbxtovar","96","230","135","22");
 this.__main_saddtextbox("panel5","txbtovar","96","235","120","22","");
-((Control)((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)])).Visible = false;
+((Dbasic.EnhancedControls.CEnhancedTextBox)this.htControls["_"+Other.FixRuntimeControlName("txbtovar","main").ToLower(cul)]).Visible = false;
 // Key presses in the hidden text box go to the shared txb_KeyPress handler.
 this.AddRuntimeEvent("_"+Other.FixRuntimeControlName("txbtovar","main"),"keypress","_"+Other.FixRuntimeControlName("txb_KeyPress","main"));
 // The hand setting swaps sides: for "true" the navigation column is at x 9 and shop buttons at 39,
@@ -296,10 +296,10 @@ categoryCounter = double.Parse(index,cul);
 while (categoryCounter <= lastCategory) {
 ((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Add(((ArrayList)this.htControls["__main_arltried"])[(int)((index == "" ? 0 : double.Parse(index,cul)))].ToString());
 double next=categoryCounter = categoryCounter + 1;index = next.ToString(cul);}
-((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Add(((lastItemText = ((String[])this.var__main_txt_popis)[(int)(40)]) == null?"":lastItemText));
+((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Add(((lastItemText = ((String[])this.var__main_txt_popis)[40]) == null?"":lastItemText));
 ((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).SelectedIndex = (int)(((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Items.Count - 1);
-((Control)((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)])).Font = new Font(((Control)((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)])).Font.Name,14,((Control)((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)])).Font.Style);
-((bool[])this.var__main_panel_vytvoreny)[(int)(5)] = true;
+((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Font = new Font(((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Font.Name,14,((Dbasic.EnhancedControls.CEnhancedCombo)this.htControls["_"+Other.FixRuntimeControlName("cbxtovar","main").ToLower(cul)]).Font.Style);
+((bool[])this.var__main_panel_vytvoreny)[5] = true;
 result = "";
 } catch(System.Exception ex) {ShowError(ex,"__main_panel5_create");
 result = "";
