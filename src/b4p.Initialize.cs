@@ -1,16 +1,11 @@
 using Microsoft.WindowsCE.Forms;
 using System;
 using System.Collections;
-using System.Data.SqlTypes;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Globalization;
-using System.Media;
 using System.Runtime;
 using System.Runtime.InteropServices;
-using System.Timers;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using Phone;
 
 

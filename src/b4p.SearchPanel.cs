@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using Microsoft.WindowsCE.Forms;
 using Dbasic;

@@ -1,8 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Ports;
-using System.IO.IsolatedStorage;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
@@ -11,7 +8,6 @@ using System.Windows.Forms;
 using Dbasic;
 using Microsoft.WindowsCE.Forms;
 using Phone;
-using System.Data.OleDb;
 using Dbasic.EnhancedControls;
 
 namespace Dbasic
