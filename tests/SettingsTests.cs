@@ -96,6 +96,7 @@ namespace Shops.Tests
 					run.Start(r =>
 					{
 						r.Menu("msetup");
+						((FileDialog)r["diauloz"]).InitialDirectory = ((FileDialog)r["diaotvor"]).InitialDirectory = folder;
 						r.OnDialog = Choose(r, "diauloz", null);
 						r.Click("btnexport");
 						Assert.Equal("shops" + DateTime.Now.ToString("yyMMdd") + ".csv", ((SaveFileDialog)r["diauloz"]).FileName);
