@@ -9,11 +9,6 @@ namespace Shops.Tests
 {
 	public class SettingsTests
 	{
-		private static string Text(ProgramRun r, string control)
-		{
-			return r.Text(control);
-		}
-
 		[Fact]
 		public void Settings_switch_the_language_everywhere_move_the_buttons_and_are_read_back()
 		{
